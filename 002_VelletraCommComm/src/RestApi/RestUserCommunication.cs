@@ -1,0 +1,537 @@
+using System;
+using System.Collections.Generic;
+using System.Security.Policy;
+using System.Text.Json;
+using System.Text.Json.Serialization;
+using System.Threading.Tasks;
+using Velletra.Comm.Common;
+using Velletra.RtcCommon.Data;
+using JetBrains.Annotations;
+using static Velletra.Comm.Comm.RestApi.RestRoomCommunication;
+
+namespace Velletra.Comm.Comm.RestApi
+{
+    /// <summary>
+    /// Inputs for ChangeAvatar. For ReadyPlayerMe selection, path, object id and serialized data
+    /// are all null.
+    /// </summary>
+    public sealed class AvatarChangeArgs
+    {
+        public readonly string avatarPath;
+        public readonly Guid? avatarObjectId;
+
+        public AvatarSelectionRestSourceEnum avatarSelectionEnum;
+
+        public string safeSerializedData;
+
+        public AvatarChangeArgs(string avatarPath, Guid? avatarObjectId, AvatarSelectionRestSourceEnum avatarSelectionEnum, string safeSerializedData)
+        {
+            this.avatarPath = avatarPath;
+            this.avatarObjectId = avatarObjectId;
+            this.avatarSelectionEnum = avatarSelectionEnum;
+            this.safeSerializedData = safeSerializedData;
+        }
+
+        public static AvatarChangeArgs GetAvatarChangeArgsForReadyPlayerMe() => new AvatarChangeArgs(avatarPath: null, avatarObjectId: null, AvatarSelectionRestSourceEnum.ReadyPlayerMe, safeSerializedData: null);
+    }
+
+    public partial interface IRestUserCommunication
+    {
+        #region Login
+        Task<Result<LoginResult>> Login(string username, string safeSerializedData);
+        Task<Result<LoginResult>> Login(string username, string password, bool passwordEncrypted);
+        Task<Result<LoginResult>> LoginSso(Guid code);
+        Task<Result<LoginResult>> LoginGuest(string username, Action<bool, string> cb);
+        Task<Result> Logout();
+        #endregion
+
+        Task<Result<TokenResult>> Signup(string username, string password, bool passwordEncrypted, string safeSerializedData);
+
+        Task<Result<SignupResult>> SignupGuest(string username, bool passwordEncrypted);
+        #region Invite methods
+        Task<Result<InviteLinkToken>> GetInviteLinkToken(Guid inviteeId, Guid? roomId);
+        Task<Result<RedeemConfiguration>> ValidateInviteToken(Guid inviteToken);
+        Task<Result<RestRoomCommunication.RoomIdResp>> InviteUsersToJoinCode(List<string> usernames, string joinCode);
+        Task<Result<RestRoomCommunication.RoomIdResp>> InviteGuestsToJoinCode(List<string> usernames, string joinCode);
+        Task<Result<CommIdResult>> InviteUsersToRoom(Dictionary<string, List<string>> users, Guid roomId);
+        Task<Result<CommIdResult>> InviteMembersToRoom(Dictionary<string, List<MemberForInvite>> members, Guid roomId);
+        #endregion
+
+        #region Update User Meta & Profile
+
+        Task<Result<string>> ChangeAvatar(AvatarChangeArgs args);
+        Task<Result> ChangeEmail(string newEmail, string hashedPassword);
+        Task<Result> ChangeUsername(string newUsername, string hashedPassword);
+        Task<Result> ChangePassword(string newPassword, bool newPasswordEncrypted, string oldPassword, bool oldPasswordEncrypted);
+        Task<Result> ChangeLanguageStyle(bool isModern);
+        Task<Result> ChangeLanguageTone(bool isFormal);
+        Task<Result> UpdateProfilePicture(UploadObjectInfo objectInfo);
+        Task<Result> UpdateEmail(Guid userId, string newEmail);
+        Task<Result<UserProfileInfoRest>> FetchUserProfileInfo();
+        #endregion
+
+        #region Server Role Management
+        Task<Result<ListRolesResponse>> ListRoles(Guid userId, uint? page, uint? limit);
+        Task<Result> UpdateRoles(Guid userId, List<string> addRoles, List<string> removeRoles);
+        #endregion
+    }
+
+    partial class RestUserCommunication : IRestUserCommunication
+    {
+        /// <summary>
+        /// Marked not null, but no assignment appears in this file.
+        /// </summary>
+        [NotNull] private string domainCache;
+
+        RestCreds _creds;
+
+        #region Nexted Types
+        public sealed class LoginResult
+        {
+            public string token;
+            public bool isAdmin;
+            public bool canManagePermissions;
+            public bool canManageProducts;
+            public bool canUnregisteredProd;
+            public Guid id;
+            public string email;
+        }
+
+        public sealed class LoginRequest
+        {
+            public string username;
+            public string password;
+        }
+
+        public sealed class ActualLoginRequest
+        {
+            public string username;
+            public string password;
+            public string safeSerializedData;
+        }
+
+        public sealed class SignupRequest
+        {
+            public string username;
+            public string password;
+            public string safeSerializedData;
+        }
+
+        public sealed class SsoLoginRequest
+        {
+            public string code;
+        }
+
+        public sealed class GuestLoginRequest
+        {
+            public string username;
+        }
+
+        public sealed class GuestTokenResult
+        {
+            [JsonPropertyName("id")] public Guid id;
+            [JsonPropertyName("displayName")] public string displayName;
+            [JsonPropertyName("token")] public string token;
+        }
+
+        public sealed class GuestRegistrationRequest
+        {
+            [JsonPropertyName("username")] public string username;
+        }
+
+        public sealed class GuestRegistrationTokenResult
+        {
+            [JsonPropertyName("id")] public Guid id;
+            [JsonPropertyName("displayName")] public string displayName;
+            [JsonPropertyName("token")] public string token;
+        }
+
+        public sealed class ListRolesResponse
+        {
+            public Role[] roles;
+        }
+        #endregion
+
+        #region Meta requests
+        const string meta_version = "1";
+
+        /// <summary>
+        /// Metadata-based login, so no password is set and it serializes as null.
+        /// </summary>
+        public async Task<Result<LoginResult>> Login(string username, string safeSerializedData)
+        {
+            var request = new ActualLoginRequest()
+            {
+                username = username,
+                safeSerializedData = safeSerializedData
+            };
+
+            var loginOp = await Client.Post<ActualLoginRequest, LoginResult>($"user/login/meta", request, Ct);
+
+            if(loginOp.Ok(out var error))
+            {
+                return Result<LoginResult>.Success(loginOp.Value);
+            }
+            else
+            {
+                return Result<LoginResult>.PassError(error);
+            }
+        }
+
+        public async Task<Result<LoginResult>> Login(string username, string password, bool passwordEncrypted)
+        {
+            var request = new ActualLoginRequest()
+            {
+                username = username,
+                password = passwordEncrypted ? password : Encryptor.EncryptPassword(password)
+        };
+
+            var loginOp = await Client.Post<ActualLoginRequest, LoginResult>($"user/login", request, Ct);
+
+            if(loginOp.Ok(out var error))
+            {
+                return Result<LoginResult>.Success(loginOp.Value);
+            }
+            else
+            {
+                return Result<LoginResult>.PassError(error);
+            }
+        }
+
+        public async Task<Result<LoginResult>> LoginSso(Guid code)
+        {
+            var loginOp = await Client.Post<SsoLoginRequest, LoginResult>($"user/login/sso", new SsoLoginRequest() { code = code.ToDashedString() }, Ct);
+
+            if (loginOp.Ok(out var error))
+            {
+                return Result<LoginResult>.Success(loginOp.Value);
+            }
+            else
+            {
+                return Result<LoginResult>.PassError(error);
+            }
+        }
+
+        public async Task<Result<LoginResult>> LoginGuest(string username, Action<bool, string>cb)
+        {
+            // Posts without a cancellation token. The guest display name from the server is
+            // dropped when mapping to LoginResult.
+            var loginOp = await Client.Post<GuestLoginRequest, GuestTokenResult>($"user/login/guest", new GuestLoginRequest() { username = username });
+
+            if (!loginOp.Ok(out var error))
+            {
+                return Result<LoginResult>.PassError(error);
+            }
+
+            // Invoked only after success, so the flag is always true here.
+            cb?.Invoke(loginOp.succeeded, loginOp.errorInfo.message);
+
+            // Guests are never admins and have no email. Permission flags keep their false
+            // defaults.
+            return Result<LoginResult>.Success(new LoginResult()
+            {
+                id = loginOp.Value.id,
+                email = null,
+                token = loginOp.Value.token,
+                isAdmin = false
+            });
+        }
+
+        /// <summary>
+        /// The metdata parameter is sent as safeSerializedData. Passwords are hashed the same way
+        /// as in Login.
+        /// </summary>
+        public async Task<Result<TokenResult>> Signup(string username, string password, bool passwordEncrypted, string metdata)
+        {
+            var loginOp = await Client.Post<SignupRequest, TokenResult>($"user/signup/meta", new SignupRequest() { username = username,
+                                                                                                                     password = passwordEncrypted ? password : Encryptor.EncryptPassword(password),
+                                                                                                                     safeSerializedData = metdata });
+
+            if (loginOp.Ok(out var error))
+            {
+                return Result<TokenResult>.Success(loginOp.Value);
+            }
+            else
+            {
+                return Result<TokenResult>.PassError(error);
+            }
+        }
+
+        /// <summary>
+        /// The returned guest token and id are discarded, and passwordEncrypted is not used.
+        /// </summary>
+        public async Task<Result<SignupResult>> SignupGuest(string username, bool passwordEncrypted)
+        {
+            var loginOp = await Client.Post<GuestRegistrationRequest, GuestRegistrationTokenResult>($"user/signup/guest", new GuestRegistrationRequest() { username = username });
+
+            if (!loginOp.Ok(out var error))
+            {
+                return Result<SignupResult>.PassError(error);
+            }
+
+            return Result<SignupResult>.Success(new SignupResult(true));
+        }
+
+        public async Task<Result> Logout()
+        {
+            var err = await Client.Get<NilQueryString, NilResult>($"user/logout", new NilQueryString());
+
+            if(err.Ok(out var error))
+            {
+                return Result.Success();
+            }
+            else
+            {
+                return Result.PassError(error);
+            }
+        }
+
+        public async Task<Result<InviteLinkToken>> GetInviteLinkToken(Guid inviteeId, Guid? roomId)
+        {
+            // The body is form-style text built by hand. Guids contain only hex digits and dashes,
+            // so no escaping is needed. roomId is appended only when present.
+            var body = $"inviteeId={inviteeId.ToDashedString()}";
+            if (roomId.HasValue)
+                body += $"&roomId={roomId.Value.ToDashedString()}";
+
+            const string Url = "user/invite";
+            var stringContent = Client.RequestContentFromString(body);
+
+            var postOper = await Client.Post<InviteLinkToken>(Url, stringContent, Ct);
+
+            return postOper.Ok(out var error) ? Result<InviteLinkToken>.Success(postOper.Value)
+                : Result<InviteLinkToken>.PassError(error);
+        }
+
+        public async Task<Result<RedeemConfiguration>> ValidateInviteToken(Guid inviteToken)
+        {
+            // The token travels in the URL path as URL-safe base64 instead of dashed form.
+            var b64Encoded = Url64coding.EncodeGuid(inviteToken);
+
+            var postOper = await Client.GetObject<RedeemConfiguration>($"user/invite/{b64Encoded}/meta", Ct);
+
+            return postOper.Ok(out var error) ? Result<RedeemConfiguration>.Success(postOper.Value)
+                : Result<RedeemConfiguration>.PassError(error);
+        }
+
+        public async Task<Result<RestRoomCommunication.RoomIdResp>> InviteUsersToJoinCode(List<string> usernames, string jc)
+        {
+            // One invitee per username, in the same order. An empty list still sends an empty
+            // array, and a null list throws.
+            var request = new InviteUserRequest.Invitee[usernames.Count];
+
+            for (var i = 0; i < usernames.Count; ++i)
+            {
+                request[i] = (new InviteUserRequest.Invitee()
+                {
+                    username = usernames[i],
+                    invitingUserUsername = null,
+                    roomRole = null,
+                    metadata = null,
+                });
+            }
+
+            var ret = new InviteUserRequest()
+            {
+                users = request
+            };
+
+            // The join code is escaped because it is placed in the path.
+            var inviteOper = await Client.Post<InviteUserRequest, RestRoomCommunication.RoomIdResp>($"user/invite/{Uri.EscapeDataString(jc)}", ret);
+
+            return inviteOper.Ok(out var error)
+                ? Result<RestRoomCommunication.RoomIdResp>.Success(inviteOper.Value)
+                : Result<RestRoomCommunication.RoomIdResp>.PassError(error);
+        }
+
+        public async Task<Result<RestRoomCommunication.RoomIdResp>> InviteGuestsToJoinCode(List<string> usernames, string joinCode)
+        {
+            var request = new InviteGuestsToJoinCodeRequest.Guest[usernames.Count];
+
+            for (var i = 0; i < usernames.Count; ++i)
+            {
+                request[i] = (new InviteGuestsToJoinCodeRequest.Guest()
+                {
+                    displayName = usernames[i]
+                });
+            }
+
+            var ret = new InviteGuestsToJoinCodeRequest()
+            {
+                guests = request
+            };
+
+            var inviteOper = await Client.Post<InviteGuestsToJoinCodeRequest, RoomIdResp>($"user/invite/{Uri.EscapeDataString(joinCode)}/guests", ret);
+
+            return inviteOper.Ok(out var error)
+                ? Result<RestRoomCommunication.RoomIdResp>.Success(inviteOper.Value)
+                : Result<RestRoomCommunication.RoomIdResp>.PassError(error);
+        }
+
+        public async Task<Result<CommIdResult>> InviteUsersToRoom(Dictionary<string,List<string>> users, Guid roomId)
+        {
+            var request = new InviteUserRequest.Invitee[users.Count];
+
+            var i = 0;
+            // Dictionary enumeration order decides array order. A role is sent only when exactly
+            // one is listed; zero or several roles send null.
+            foreach (var user in users)
+            {
+                request[i] = (new InviteUserRequest.Invitee()
+                {
+                    username = user.Key,
+                    invitingUserUsername = null,
+                    roomRole = user.Value.Count == 1 ? user.Value[0] : null,
+                    metadata = null,
+                });
+
+                ++i;
+            }
+
+            var ret = new InviteUserRequest()
+            {
+                users = request
+            };
+
+            var inviteOper = await Client.Post<InviteUserRequest, CommIdResult>($"user/invite/comm_room_{roomId.ToDashedString()}", ret);
+
+            return inviteOper.Ok(out var error)
+                ? Result<CommIdResult>.Success(inviteOper.Value)
+                : Result<CommIdResult>.PassError(error);
+        }
+
+        public async Task<Result<CommIdResult>> InviteMembersToRoom(Dictionary<string, List<MemberForInvite>> members, Guid roomId)
+        {
+            var request = new InviteMemberRequest.Member[members.Count];
+
+            var i = 0;
+            foreach (var user in members)
+            {
+                request[i] = (new InviteMemberRequest.Member()
+                {
+                    userId = user.Key.StringToGuidN(),
+                    username = null,
+                    invitingUser = null,
+                    roomRole = user.Value.Count == 1 ? user.Value[0].roomRole : null,
+                    metadata = null,
+                });
+
+                ++i;
+            }
+
+            var ret = new InviteMemberRequest()
+            {
+                members = request
+            };
+
+            var inviteOper = await Client.Post<InviteMemberRequest, CommIdResult>($"user/invite/member/comm_room_{roomId.ToDashedString()}", ret);
+
+            return inviteOper.Ok(out var error)
+                ? Result<CommIdResult>.Success(inviteOper.Value)
+                : Result<CommIdResult>.PassError(error);
+        }
+        #endregion
+
+        #region Update User Meta & Profile
+
+        public async Task<Result<string>> ChangeAvatar(AvatarChangeArgs args) 
+        {
+            var request = new AvatarSelectionRestSource(args.avatarPath, args.avatarObjectId, args.avatarSelectionEnum, args.safeSerializedData);
+
+            const string Url = "user/meta/avatar";
+
+            // The server answers with a new token, and that token is what gets returned.
+            var err = await Client.Patch<AvatarSelectionRestSource, TokenResult>(Url, request, Ct);
+
+            if (err.Ok(out var error))
+            {
+                return Result<string>.Success(err.Value.token);
+            }
+            else
+            {
+                return Result<string>.PassError(error);
+            }
+        }
+
+        public async Task<Result> ChangeEmail(string newEmail, string hashedPassword)
+        {
+            var request = new Dictionary<string, string> { { "email", newEmail }, { "password", hashedPassword } };
+            var url = $"user/meta/email";
+
+            var err = await Client.Patch<Dictionary<string, string>, NilResult>(url, request, Ct);
+
+            return err.Ok(out var error)
+                ? Result.Success()
+                : Result.PassError(error);
+        }
+
+        public async Task<Result> ChangeUsername(string newUsername, string hashedPassword)
+        {
+            const string Url = "user/username";
+
+            var err = await Client.Patch<ChangeUserNameRestObj, NilResult>(Url, new ChangeUserNameRestObj()
+            {
+                password = hashedPassword,
+                username = newUsername
+            }, Ct);
+
+            return err.Ok(out var error) ? Result.Success() : Result.PassError(error);
+        }
+
+        public async Task<Result> ChangePassword(string newPassword, bool newPasswordEncrypted, string oldPassword, bool oldPasswordEncrypted)
+        {
+            const string Url = "user/password";
+
+            var err = await Client.Put<ChangePasswordRestObj, NilResult>(Url, new ChangePasswordRestObj()
+            {
+                oldPassword = oldPasswordEncrypted ? oldPassword : Encryptor.EncryptPassword(oldPassword),
+                newPassword = newPasswordEncrypted ? newPassword : Encryptor.EncryptPassword(newPassword)
+            }, Ct);
+
+            return err.Ok(out var error) ? Result.Success() : Result.PassError(error);
+        }
+
+        public async Task<Result> UpdateProfilePicture(UploadObjectInfo objectInfo)
+        {
+            string url = $"user/meta/avatar";
+
+            var postOper = await Client.Put<UploadObjectInfo, TokenResult>(url, objectInfo, Ct);
+
+            return postOper.Ok(out var error)
+                        ? Result.Success()
+                        : Result.PassError(error);
+        }
+
+        #endregion
+
+        #region Server Role Management
+        public async Task<Result<ListRolesResponse>> ListRoles(Guid userId, uint? page, uint? limit)
+        {
+            // The query starts with '?' only when page is set. With no page, the result is
+            // "/&roleType=server" with no '?', so the role filter is not sent as a proper query.
+            // Example: page 2 and limit 10 give "/?page=2&limit=10&roleType=server".
+            string pageString = page.HasValue ? $"?page={page.Value}" : "";
+            string limitString = limit.HasValue ? $"&limit={limit.Value}" : "";
+
+            const string roomTypeFilter = $"&roleType=server";
+
+            var result = await Client.GetObject<ListRolesResponse>($"user/roles/{userId.ToDashedString()}/{pageString}{limitString}{roomTypeFilter}");
+
+            return result.Ok(out var error)
+                ? Result<ListRolesResponse>.Success(result.Value)
+                : Result<ListRolesResponse>.PassError(error);
+        }
+
+        public async Task<Result> UpdateRoles(Guid userId, List<string> addRoles, List<string> removeRoles)
+        {
+            // Both lists must be non-null; pass empty lists when nothing changes.
+            var result = await Client.Put<UpdateMemberRolesRequest, NilResult>($"user/roles/{userId.ToDashedString()}",
+                new UpdateMemberRolesRequest { addRoles = addRoles.ToArray(), removeRoles = removeRoles.ToArray() });
+
+            return result.Ok(out var error)
+                ? Result.Success()
+                : Result.PassError(error);
+        }
+        #endregion
+    }
+}
