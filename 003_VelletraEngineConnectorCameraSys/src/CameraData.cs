@@ -230,6 +230,7 @@ namespace Velletra.EngineConnector.CameraSystem
                 FocusPoint = Interp.Lerp(from.FocusPoint, to.FocusPoint, interp),
                 FovRadians = to.FovRadians,
                 OrthoHeight = to.OrthoHeight,
+                CamType = to.CamType,
             };
 
             return camData;

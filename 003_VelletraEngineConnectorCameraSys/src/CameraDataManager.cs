@@ -12,7 +12,7 @@ namespace Velletra.EngineConnector.CameraSystem
     /// </summary>
     public class CameraDataManager
     {
-        private CameraData current = CameraData.Default;
+        private CameraData current = new SpatialCameraData(CameraData.Default);
 
         /// <summary>
         /// Returns a copy so callers cannot change the live state between updates.
@@ -21,7 +21,7 @@ namespace Velletra.EngineConnector.CameraSystem
         {
             get
             {
-                return new CameraData(current);
+                return new SpatialCameraData(current);
             }
         }
 
@@ -68,7 +68,7 @@ namespace Velletra.EngineConnector.CameraSystem
             absoluteTime += timestep;
 
             var lastFrameCameraData = current;
-            current = new CameraData(current);
+            current = new SpatialCameraData(current);
 
             switch (current.CamType)
             {
@@ -178,7 +178,7 @@ namespace Velletra.EngineConnector.CameraSystem
                 // by the floor while it is still rising.
                 if (current.IsFalling && current.CameraVelocity.y <= 0)
                 {
-                    if (localDown < 0.1f && localDown > -0.5f)
+                    if (localDown < snapDownHeight && localDown > -snapUpHeight)
                     {
                         current.IsOnGround = true;
                         current.IsFalling = false;
@@ -254,8 +254,9 @@ namespace Velletra.EngineConnector.CameraSystem
                     Time = absoluteTime
                 };
             }
-            int clampFrames = Helpers.Clamp(frames, 0, cameraHistory.Count - 1);
-            return cameraHistory[clampFrames];
+            // The newest history entry is the previous frame.
+            int clampFrames = Helpers.Clamp(frames, 1, cameraHistory.Count);
+            return cameraHistory[clampFrames - 1];
         }
 
         public void AddStrategy(ICameraMovementStrategy c)

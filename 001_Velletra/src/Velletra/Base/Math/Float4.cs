@@ -1,0 +1,19 @@
+namespace Velletra.Base.Math
+{
+    public struct Float4
+    {
+        public float x;
+        public float y;
+        public float z;
+        public float w;
+
+        public Float4(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
+
+        public float X { get => x; set => x = value; }
+        public float Y { get => y; set => y = value; }
+        public float Z { get => z; set => z = value; }
+        public float W { get => w; set => w = value; }
+
+        public Float3 XYZ => new Float3(x, y, z);
+    }
+}

@@ -1,0 +1,29 @@
+// The engine host: builds a small scene, starts the program's start component and runs frames.
+using System;
+using UnityEngine;
+using Velletra;
+
+var cameraObject = new GameObject("Main Camera") { tag = "MainCamera" };
+Camera camera = cameraObject.AddComponent<Camera>();
+
+var floor = new GameObject("Floor") { tag = "SolidSurface", layer = 19 };
+floor.transform.position = new Vector3(0, -0.5f, 0);
+floor.AddComponent<BoxCollider>().size = new Vector3(20, 1, 20);
+
+var app = new GameObject("Velletra");
+app.AddComponent<VelletraStart>();
+app.SendMessage("Awake");
+app.SendMessage("Start");
+
+const float frameTime = 1 / 60f;
+for (int frame = 1; frame <= 120; frame++)
+{
+    Time.deltaTime = frameTime;
+    Time.time += frameTime;
+    app.SendMessage("Update");
+    if (frame % 30 == 0)
+        Console.WriteLine($"frame {frame}: camera at {camera.transform.position}, looking {camera.transform.forward}, fov {camera.fieldOfView:F0}, orthographic {camera.orthographic}");
+}
+
+UnityEngine.Object.Destroy(app);
+Console.WriteLine("host stopped");
