@@ -56,9 +56,9 @@ public class Dissolve_ShaderShaderDescription : IShaderDescription
         {
             new ColorMatPropInfo
             (
-                key: "Edge Color",
-                shaderKey: "Edge_Color",
-                defaultValue: new Color4F(15.10469f, 15.10469f, 15.10469f, 0f),
+                velletraPropSuffix: "Edge Color",
+                shaderPropKey: "Edge_Color",
+                initialValue: new Color4F(15.10469f, 15.10469f, 15.10469f, 0f),
                 metadata: new ColorPropertyMetadata
                 {
                     Name = "Edge Color",
@@ -80,9 +80,9 @@ public class Dissolve_ShaderShaderDescription : IShaderDescription
         {
             new VectorMatPropInfo
             (
-                key: "UV Tiling",
-                shaderKey: "UV_Tiling",
-                defaultValue: new Float4(1f, 1f, 0f, 0f),
+                velletraPropSuffix: "UV Tiling",
+                shaderPropKey: "UV_Tiling",
+                initialValue: new Float4(1f, 1f, 0f, 0f),
                 metadata: new VectorPropertyMetadata
                 {
                     Name = "UV Tiling",
@@ -104,9 +104,9 @@ public class Dissolve_ShaderShaderDescription : IShaderDescription
         {
             new TextureMatPropInfo
             (
-                key: "Color Map",
-                shaderKey: "Color_Map",
-                defaultValue: PropertyId.Empty,
+                velletraPropSuffix: "Color Map",
+                shaderPropKey: "Color_Map",
+                initialValue: PropertyId.Empty,
                 metadata: new LinkPropertyMetadata
                 {
                     Name = "Color Map",
@@ -121,9 +121,9 @@ public class Dissolve_ShaderShaderDescription : IShaderDescription
                 }),
             new TextureMatPropInfo
             (
-                key: "Normal Map",
-                shaderKey: "Normal_Map",
-                defaultValue: PropertyId.Empty,
+                velletraPropSuffix: "Normal Map",
+                shaderPropKey: "Normal_Map",
+                initialValue: PropertyId.Empty,
                 metadata: new LinkPropertyMetadata
                 {
                     Name = "Normal Map",
@@ -138,9 +138,9 @@ public class Dissolve_ShaderShaderDescription : IShaderDescription
                 }),
             new TextureMatPropInfo
             (
-                key: "AO",
-                shaderKey: "AO",
-                defaultValue: PropertyId.Empty,
+                velletraPropSuffix: "AO",
+                shaderPropKey: "AO",
+                initialValue: PropertyId.Empty,
                 metadata: new LinkPropertyMetadata
                 {
                     Name = "AO",
@@ -155,9 +155,9 @@ public class Dissolve_ShaderShaderDescription : IShaderDescription
                 }),
             new TextureMatPropInfo
             (
-                key: "Metallic Map",
-                shaderKey: "Metallic_Map",
-                defaultValue: PropertyId.Empty,
+                velletraPropSuffix: "Metallic Map",
+                shaderPropKey: "Metallic_Map",
+                initialValue: PropertyId.Empty,
                 metadata: new LinkPropertyMetadata
                 {
                     Name = "Metallic Map",
@@ -172,9 +172,9 @@ public class Dissolve_ShaderShaderDescription : IShaderDescription
                 }),
             new TextureMatPropInfo
             (
-                key: "Dissolve Map",
-                shaderKey: "Dissolve_Map",
-                defaultValue: PropertyId.Empty,
+                velletraPropSuffix: "Dissolve Map",
+                shaderPropKey: "Dissolve_Map",
+                initialValue: PropertyId.Empty,
                 metadata: new LinkPropertyMetadata
                 {
                     Name = "Dissolve Map",
@@ -189,9 +189,9 @@ public class Dissolve_ShaderShaderDescription : IShaderDescription
                 }),
             new TextureMatPropInfo
             (
-                key: "unity_Lightmaps",
-                shaderKey: "unity_Lightmaps",
-                defaultValue: PropertyId.Empty,
+                velletraPropSuffix: "unity_Lightmaps",
+                shaderPropKey: "unity_Lightmaps",
+                initialValue: PropertyId.Empty,
                 metadata: new LinkPropertyMetadata
                 {
                     Name = "unity_Lightmaps",
@@ -206,9 +206,9 @@ public class Dissolve_ShaderShaderDescription : IShaderDescription
                 }),
             new TextureMatPropInfo
             (
-                key: "unity_LightmapsInd",
-                shaderKey: "unity_LightmapsInd",
-                defaultValue: PropertyId.Empty,
+                velletraPropSuffix: "unity_LightmapsInd",
+                shaderPropKey: "unity_LightmapsInd",
+                initialValue: PropertyId.Empty,
                 metadata: new LinkPropertyMetadata
                 {
                     Name = "unity_LightmapsInd",
@@ -223,9 +223,9 @@ public class Dissolve_ShaderShaderDescription : IShaderDescription
                 }),
             new TextureMatPropInfo
             (
-                key: "unity_ShadowMasks",
-                shaderKey: "unity_ShadowMasks",
-                defaultValue: PropertyId.Empty,
+                velletraPropSuffix: "unity_ShadowMasks",
+                shaderPropKey: "unity_ShadowMasks",
+                initialValue: PropertyId.Empty,
                 metadata: new LinkPropertyMetadata
                 {
                     Name = "unity_ShadowMasks",
@@ -258,9 +258,9 @@ public class Dissolve_ShaderShaderDescription : IShaderDescription
         {
             new ScalarMatPropInfo
                 (
-                    key: "Edge Width",
-                    shaderKey: "Edge_Width",
-                    defaultValue: 0.05000000074505806d,
+                    velletraPropSuffix: "Edge Width",
+                    shaderPropKey: "Edge_Width",
+                    initialValue: 0.05000000074505806d,
                     metadata: new ScalarPropertyMetadata()
                     {
                         Name = "Edge Width",
@@ -276,9 +276,9 @@ public class Dissolve_ShaderShaderDescription : IShaderDescription
                 ),
             new ScalarMatPropInfo
                 (
-                    key: "Edge Color Strength",
-                    shaderKey: "Edge_Color_Strength",
-                    defaultValue: 1,
+                    velletraPropSuffix: "Edge Color Strength",
+                    shaderPropKey: "Edge_Color_Strength",
+                    initialValue: 1,
                     metadata: new ScalarPropertyMetadata()
                     {
                         Name = "Edge Color Strength",
@@ -294,9 +294,9 @@ public class Dissolve_ShaderShaderDescription : IShaderDescription
                 ),
             new ScalarMatPropInfo
                 (
-                    key: "Noise scale",
-                    shaderKey: "Noise_scale",
-                    defaultValue: 30.0,
+                    velletraPropSuffix: "Noise scale",
+                    shaderPropKey: "Noise_scale",
+                    initialValue: 30.0,
                     metadata: new ScalarPropertyMetadata()
                     {
                         Name = "Noise scale",
@@ -312,9 +312,9 @@ public class Dissolve_ShaderShaderDescription : IShaderDescription
                 ),
             new ScalarMatPropInfo
                 (
-                    key: "Dissolve",
-                    shaderKey: "Dissolve",
-                    defaultValue: 0.5,
+                    velletraPropSuffix: "Dissolve",
+                    shaderPropKey: "Dissolve",
+                    initialValue: 0.5,
                     metadata: new ScalarPropertyMetadata()
                     {
                         Name = "Dissolve",
@@ -330,9 +330,9 @@ public class Dissolve_ShaderShaderDescription : IShaderDescription
                 ),
             new ScalarMatPropInfo
                 (
-                    key: "Vert Color Direction?",
-                    shaderKey: "Vert_Color_Direction",
-                    defaultValue: 1,
+                    velletraPropSuffix: "Vert Color Direction?",
+                    shaderPropKey: "Vert_Color_Direction",
+                    initialValue: 1,
                     metadata: new ScalarPropertyMetadata()
                     {
                         Name = "Vert Color Direction?",
@@ -348,9 +348,9 @@ public class Dissolve_ShaderShaderDescription : IShaderDescription
                 ),
             new ScalarMatPropInfo
                 (
-                    key: "Custom Metallic",
-                    shaderKey: "Custom_Metallic",
-                    defaultValue: 0,
+                    velletraPropSuffix: "Custom Metallic",
+                    shaderPropKey: "Custom_Metallic",
+                    initialValue: 0,
                     metadata: new ScalarPropertyMetadata()
                     {
                         Name = "Custom Metallic",
@@ -366,9 +366,9 @@ public class Dissolve_ShaderShaderDescription : IShaderDescription
                 ),
             new ScalarMatPropInfo
                 (
-                    key: "Metallic",
-                    shaderKey: "Metallic",
-                    defaultValue: 0,
+                    velletraPropSuffix: "Metallic",
+                    shaderPropKey: "Metallic",
+                    initialValue: 0,
                     metadata: new ScalarPropertyMetadata()
                     {
                         Name = "Metallic",
@@ -384,9 +384,9 @@ public class Dissolve_ShaderShaderDescription : IShaderDescription
                 ),
             new ScalarMatPropInfo
                 (
-                    key: "Smoothness",
-                    shaderKey: "Smoothness",
-                    defaultValue: 0,
+                    velletraPropSuffix: "Smoothness",
+                    shaderPropKey: "Smoothness",
+                    initialValue: 0,
                     metadata: new ScalarPropertyMetadata()
                     {
                         Name = "Smoothness",
@@ -402,9 +402,9 @@ public class Dissolve_ShaderShaderDescription : IShaderDescription
                 ),
             new ScalarMatPropInfo
                 (
-                    key: "Custom Dissolve Map",
-                    shaderKey: "Custom_Dissolve_Map",
-                    defaultValue: 0,
+                    velletraPropSuffix: "Custom Dissolve Map",
+                    shaderPropKey: "Custom_Dissolve_Map",
+                    initialValue: 0,
                     metadata: new ScalarPropertyMetadata()
                     {
                         Name = "Custom Dissolve Map",

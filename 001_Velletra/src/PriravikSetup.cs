@@ -1,3 +1,5 @@
+using Velletra.Comm.Journal;
+using Velletra.Comm.Prop.JournalInterop;
 using Debug = Velletra.Comm.Prop.JournalInterop.ShaderDescriptions;
 
 /// <summary>

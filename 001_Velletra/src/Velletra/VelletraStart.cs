@@ -18,6 +18,7 @@ namespace Velletra
         void Awake()
         {
             Instance = this;
+            PriravikSetup.Setup();
             CameraManager = new CameraDataManager();
             SceneCamera = Camera.main;
             cameraFocus = new GameObject("Camera Focus").transform;
