@@ -1,4 +1,4 @@
-using System.Collections.Concurrent;
+using System.Collections.Generic;
 
 namespace Velletra.Comm.Prop.JournalInterop
 {
@@ -10,7 +10,7 @@ namespace Velletra.Comm.Prop.JournalInterop
     {
         public static ShaderDescriptions Instance { get; } = new ShaderDescriptions();
 
-        private readonly ConcurrentDictionary<string, IShaderDescription> descriptions = new ConcurrentDictionary<string, IShaderDescription>();
+        private readonly Dictionary<string, IShaderDescription> descriptions = new Dictionary<string, IShaderDescription>();
 
         public void AddShaderDescription(string key, IShaderDescription description)
         {
