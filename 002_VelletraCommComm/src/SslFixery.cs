@@ -99,7 +99,9 @@ namespace Velletra.Comm.Comm
         {
             enableCertBypassery = true;
             ServicePointManager.ServerCertificateValidationCallback = new System.Net.Security.RemoteCertificateValidationCallback(MyRemoteCertificateValidationCallback);
+#if NETFRAMEWORK
             ServicePointManager.CertificatePolicy = new NullCertificatePolicy(); //not obsolete on old framework, but obsolete on new one
+#endif
         }
 
         public static void ApplyToSocket(ClientWebSocket socket)
@@ -118,6 +120,7 @@ namespace Velletra.Comm.Comm
             return true; // Ignore Cert issues.
         }
     }
+#if NETFRAMEWORK
     class NullCertificatePolicy : System.Net.ICertificatePolicy
     {
         public bool CheckValidationResult(ServicePoint srvPoint, System.Security.Cryptography.X509Certificates.X509Certificate cert, WebRequest req, int certProblem)
@@ -125,5 +128,6 @@ namespace Velletra.Comm.Comm
             return true;
         }
     }
+#endif
 
 }

@@ -17,6 +17,7 @@ namespace Velletra
 
         void Awake()
         {
+            Comm.Comm.SslFixery.Fix();
             Instance = this;
             CameraManager = new CameraDataManager();
             SceneCamera = Camera.main;

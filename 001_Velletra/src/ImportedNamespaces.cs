@@ -1,0 +1,17 @@
+// Namespaces that files in the build import but take nothing from (ProgressObject.cs and the
+// JSON packing resolvers); declared so that their using lines resolve.
+namespace Velletra.Base.Collections
+{
+}
+
+namespace Velletra.Holo
+{
+}
+
+namespace Velletra.IntelliType
+{
+}
+
+namespace Schemas
+{
+}
