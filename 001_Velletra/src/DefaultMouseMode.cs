@@ -148,8 +148,8 @@ public static class SelectingHelpers
                     theObj = redirect.materialSelection ?? theObj;
             }
 
-            // The context menu is built for the raycast hit object.
-            c.Get<IContextMenuPlacer>().PlaceContextMenu(ContextMenuHelpers.GetObjectContextMenu(c, state.ObjectRaycastedTo, false), false, false);
+            // The context menu is built for the redirect target, the object a click would select.
+            c.Get<IContextMenuPlacer>().PlaceContextMenu(ContextMenuHelpers.GetObjectContextMenu(c, theObj, false), false, false);
         }
     }
 }

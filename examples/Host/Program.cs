@@ -2,6 +2,9 @@
 using System;
 using UnityEngine;
 using Velletra;
+using Velletra.Comm.Prop;
+using Velletra.EngineConnector;
+using Velletra.UI;
 
 var cameraObject = new GameObject("Main Camera") { tag = "MainCamera" };
 Camera camera = cameraObject.AddComponent<Camera>();
@@ -9,6 +12,17 @@ Camera camera = cameraObject.AddComponent<Camera>();
 var floor = new GameObject("Floor") { tag = "SolidSurface", layer = 19 };
 floor.transform.position = new Vector3(0, -0.5f, 0);
 floor.AddComponent<BoxCollider>().size = new Vector3(20, 1, 20);
+
+// A selectable object in front of the camera and a wall the camera cannot walk through.
+var crate = new GameObject("Crate");
+crate.transform.position = new Vector3(0, 0.5f, 3);
+crate.AddComponent<BoxCollider>();
+crate.AddComponent<RootObjectIdentifier>();
+Singletons.SessionObjectTracker().Register(new PropertyId("crate"), crate);
+var wall = new GameObject("Wall") { layer = 19 };
+wall.transform.position = new Vector3(0, 1.5f, 5);
+wall.AddComponent<BoxCollider>().size = new Vector3(10, 3, 0.2f);
+wall.AddComponent<SolidSurface>();
 
 var app = new GameObject("Velletra");
 app.AddComponent<VelletraStart>();
@@ -20,10 +34,17 @@ for (int frame = 1; frame <= 120; frame++)
 {
     Time.deltaTime = frameTime;
     Time.time += frameTime;
+    // The pointer rests on the crate: a click at frame 10, then Shift+W walks towards the wall.
+    Input.mousePosition = new Vector3(640, 105, 0);
+    Input.SetKey(KeyCode.Mouse0, frame == 10);
+    Input.SetKey(KeyCode.W, frame >= 20);
+    Input.SetKey(KeyCode.LeftShift, frame >= 20);
     app.SendMessage("Update");
     if (frame % 30 == 0)
         Console.WriteLine($"frame {frame}: camera at {camera.transform.position}, looking {camera.transform.forward}, fov {camera.fieldOfView:F0}, orthographic {camera.orthographic}");
 }
 
+var pointer = Singletons.DesktopScenePointerContext();
+Console.WriteLine($"selected: {string.Join(", ", pointer.Get<ControllerDataContainer>().Get<SelectionData>().Selected)}; open dialogs: {string.Join(", ", pointer.Get<OpenDialogs>().Keys)}");
 UnityEngine.Object.Destroy(app);
 Console.WriteLine("host stopped");

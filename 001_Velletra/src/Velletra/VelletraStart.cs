@@ -1,4 +1,5 @@
 using UnityEngine;
+using Velletra.EngineConnector;
 using Velletra.EngineConnector.CameraSystem;
 
 namespace Velletra
@@ -14,6 +15,7 @@ namespace Velletra
         public CameraDataManager CameraManager { get; private set; }
         public Camera SceneCamera;
         private Transform cameraFocus;
+        private DesktopInputDispatcher desktopInput;
 
         void Awake()
         {
@@ -21,6 +23,9 @@ namespace Velletra
             CameraManager = new CameraDataManager();
             SceneCamera = Camera.main;
             cameraFocus = new GameObject("Camera Focus").transform;
+            Singletons.DeviceInitManager().InitDesktop(SceneCamera);
+            Singletons.GlobalDataContainer().Get<SessionStateData>().InRoom = true;
+            desktopInput = new DesktopInputDispatcher(new DefaultMouseMode(), Singletons.DesktopScenePointerContext(), SceneCamera);
         }
 
         void Start()
@@ -31,6 +36,7 @@ namespace Velletra
 
         void Update()
         {
+            desktopInput.Update();
             CameraManager.UpdateCamera(Time.deltaTime);
             CameraManager.ApplyToCamera(SceneCamera, cameraFocus, SceneCamera.transform);
         }
