@@ -251,9 +251,10 @@ public class DesktopInputTests : IDisposable
         Assert.Equal(expected, session.Highlights.SingleOrDefault().Id?.Path);
     }
 
-    private static CameraMovementWalkStrategy DesktopWalk(Vector3 velocity)
+    private static CameraMovementWalkStrategy DesktopWalk(Vector3 velocity, float lookDown = 0)
     {
         var cam = new GameObject("Spectator");
+        cam.transform.rotation = Quaternion.LookRotation(new Vector3(0, -lookDown, 1), Vector3.up);
         Singletons.DeviceInitManager().InitDesktop(cam.AddComponent<Camera>());
         UnityEngine.Object.Destroy(cam);
         return new CameraMovementWalkStrategy(false) { MovementVelocity = velocity };
@@ -264,6 +265,18 @@ public class DesktopInputTests : IDisposable
         var data = new CameraData(CameraData.Default) { IsOnGround = true };
         data.SetCameraPosition(new Float3(0, CameraData.DEFAULT_CAMERAHEIGHT, z), data.Distance);
         return data;
+    }
+
+    [Theory]
+    [InlineData(true, 0f, 1f)]
+    [InlineData(false, -0.707f, 0.707f)]
+    public void OnTheGroundTheWalkFollowsTheFlattenedForwardOffItTheViewForward(bool onGround, float y, float z)
+    {
+        var data = EyeAt(0);
+        data.IsOnGround = onGround;
+        DesktopWalk(new Vector3(0, 0, 1), lookDown: 1).Execute(data, 1);
+        Assert.Equal(CameraData.DEFAULT_CAMERAHEIGHT + y, data.EyePosition.Y, 3);
+        Assert.Equal(z, data.EyePosition.Z, 3);
     }
 
     // The wall's face is at z 0.9 and the capsule's radius 0.3: the walk stops 0.3 before the
