@@ -6,6 +6,7 @@ using Velletra.Comm.Prop.ContainerContext;
 using Velletra.Comm.Prop.JournalInterop;
 using Velletra.Comm.Prop.ScalarProp;
 using Velletra.Comm.Prop.StringProp;
+using Velletra.EngineConnector;
 using Velletra.EngineConnector.Comm;
 using Velletra.EngineConnector.Objects;
 using UnityEngine;
@@ -257,7 +258,9 @@ public class AudioPlaybackProperties : CommonPlaybackProperties, IPropertyBoundC
 	    }
     }
     /// <summary>
-    /// Unsubscribes before base.Shutdown, because the base sets PlaybackState to null.
+    /// Unsubscribes before base.Shutdown, because the base sets PlaybackState to null. The spatial
+    /// properties and bindings are withdrawn here, since the doppler ones and the bindings are not
+    /// registered with the base.
     /// </summary>
     public override void Shutdown()
     {
@@ -268,6 +271,7 @@ public class AudioPlaybackProperties : CommonPlaybackProperties, IPropertyBoundC
             PlaybackState.Speed.ChangedEvent -= SpeedWhilePlayingOnChangedEvent;
         }
 
+        UnHookSpatial();
         base.Shutdown();
     }
 }

@@ -95,13 +95,15 @@ public class ParticleProperties : APropertyBoundComponent, IPropertyBoundCompone
         // speed and colour over lifetime are both off. Gradient modes get no colour property.
         if (smod == ParticleSystemGradientMode.Color || (smod == ParticleSystemGradientMode.TwoColors && !system.colorBySpeed.enabled && !system.colorOverLifetime.enabled))
         {
-            Reg(container.DefineColorProperty("systemStartColor", main.startColor.color.ToColor4F(), PropertyDefs.Objects_ParticleSystemStartColor_Meta));
-            Reg(container.GetColorProperty("systemStartColor").Bind(s => main.startColor = s.ToColor()));
+            // With two colours, "systemStartColor" is the min colour and "systemStartColorMax" the
+            // max, and an edit of either keeps the other.
+            Reg(container.DefineColorProperty("systemStartColor", (smod == ParticleSystemGradientMode.TwoColors ? main.startColor.colorMin : main.startColor.color).ToColor4F(), PropertyDefs.Objects_ParticleSystemStartColor_Meta));
+            Reg(container.GetColorProperty("systemStartColor").Bind(s => main.startColor = smod == ParticleSystemGradientMode.TwoColors ? new ParticleSystem.MinMaxGradient(s.ToColor(), main.startColor.colorMax) : s.ToColor()));
 
             if (smod == ParticleSystemGradientMode.TwoColors)
             {
-                Reg(container.DefineColorProperty("systemStartColor", main.startColor.colorMax.ToColor4F(), PropertyDefs.Objects_ParticleSystemStartColorMax_Meta));
-                container.GetColorProperty("systemStartColor").Bind(s => main.startColor = new ParticleSystem.MinMaxGradient(container.GetColorProperty("systemStartColor").Current.Value.Value.ToColor(), s.ToColor()));
+                Reg(container.DefineColorProperty("systemStartColorMax", main.startColor.colorMax.ToColor4F(), PropertyDefs.Objects_ParticleSystemStartColorMax_Meta));
+                Reg(container.GetColorProperty("systemStartColorMax").Bind(s => main.startColor = new ParticleSystem.MinMaxGradient(container.GetColorProperty("systemStartColor").Current.Value.Value.ToColor(), s.ToColor())));
             }
         }
 
@@ -130,10 +132,11 @@ public class ParticleProperties : APropertyBoundComponent, IPropertyBoundCompone
                 startSizeMaxZ = container.DefineScalarProperty("systemStartSizeMaxZ", main.startSizeZ.constantMax, PropertyDefs.Objects_ParticleSystemStartSizeMaxZ_Meta);
 
                 // Each max binding reads the current min property, so a min edit and a max edit
-                // always end up as one consistent pair.
-                startSizeMaxBndX = container.GetScalarProperty("systemStartSizeMaxX").Bind(s => main.startSizeX = BindSize(main.startSizeX, (float)container.GetScalarProperty("systemStartSizeMinX").Current.Value.Value, (float)s));
-                startSizeMaxBndY = container.GetScalarProperty("systemStartSizeMaxY").Bind(s => main.startSizeY = BindSize(main.startSizeY, (float)container.GetScalarProperty("systemStartSizeMinY").Current.Value.Value, (float)s));
-                startSizeMaxBndZ = container.GetScalarProperty("systemStartSizeMaxZ").Bind(s => main.startSizeZ = BindSize(main.startSizeZ, (float)container.GetScalarProperty("systemStartSizeMinZ").Current.Value.Value, (float)s));
+                // always end up as one consistent pair. In Constant mode there is no min property,
+                // and BindSize ignores the min it is given.
+                startSizeMaxBndX = container.GetScalarProperty("systemStartSizeMaxX").Bind(s => main.startSizeX = BindSize(main.startSizeX, (float)(container.GetScalarProperty("systemStartSizeMinX")?.Current.Value.Value ?? s), (float)s));
+                startSizeMaxBndY = container.GetScalarProperty("systemStartSizeMaxY").Bind(s => main.startSizeY = BindSize(main.startSizeY, (float)(container.GetScalarProperty("systemStartSizeMinY")?.Current.Value.Value ?? s), (float)s));
+                startSizeMaxBndZ = container.GetScalarProperty("systemStartSizeMaxZ").Bind(s => main.startSizeZ = BindSize(main.startSizeZ, (float)(container.GetScalarProperty("systemStartSizeMinZ")?.Current.Value.Value ?? s), (float)s));
 
                 if (cpmain.mode == ParticleSystemCurveMode.TwoConstants)
                 {
@@ -155,7 +158,7 @@ public class ParticleProperties : APropertyBoundComponent, IPropertyBoundCompone
                 {
                     startSizeMinBnd = container.GetScalarProperty("systemStartSizeMin").Bind(s => main.startSize = BindSize(main.startSize, (float)s, (float)container.GetScalarProperty("systemStartSizeMax").Current.Value.Value));
                 }
-                startSizeMaxBnd = container.GetScalarProperty("systemStartSizeMax").Bind(s => main.startSize = BindSize(main.startSize, (float)container.GetScalarProperty("systemStartSizeMin").Current.Value.Value, (float)s));
+                startSizeMaxBnd = container.GetScalarProperty("systemStartSizeMax").Bind(s => main.startSize = BindSize(main.startSize, (float)(container.GetScalarProperty("systemStartSizeMin")?.Current.Value.Value ?? s), (float)s));
             }
         }));
 

@@ -14,6 +14,7 @@ namespace Velletra
         public CameraDataManager CameraManager { get; private set; }
         public Camera SceneCamera;
         private Transform cameraFocus;
+        private System.Collections.Generic.List<EngineConnector.Objects.IPropertyBoundComponent> propertyBoundComponents;
 
         void Awake()
         {
@@ -27,6 +28,7 @@ namespace Velletra
         {
             CameraData view = CameraData.ThirdPersonShooter;
             CameraManager.AddStrategy(new ThirdPersonShooterCameraViewStrategy { InclineRadians = view.InclineRadians, Offset = view.Offset });
+            propertyBoundComponents = Singletons.SessionController().CreateObjectController.SetUpPropertyBoundComponents();
         }
 
         void Update()
@@ -37,6 +39,7 @@ namespace Velletra
 
         void OnDestroy()
         {
+            propertyBoundComponents?.ForEach(component => component.Shutdown());
             if (Instance == this)
                 Instance = null;
         }

@@ -10,5 +10,8 @@ namespace Velletra.EngineConnector
 
         public static Bounds ToBounds(this AxisAlignedBoundingBox box) =>
             new Bounds(((box.min + box.max) * 0.5f).ToVec3(), (box.max - box.min).ToVec3());
+
+        public static Color4F ToColor4F(this Color c) => new Color4F(c.r, c.g, c.b, c.a);
+        public static Color ToColor(this Color4F c) => new Color(c.r, c.g, c.b, c.a);
     }
 }

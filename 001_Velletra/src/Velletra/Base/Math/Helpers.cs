@@ -8,5 +8,6 @@ namespace Velletra.Base.Math
         public static float ThroughRange(float min, float max, float v) => (v - min) / (max - min);
 
         public static int Clamp(int v, int min, int max) => v < min ? min : v > max ? max : v;
+        public static float Clamp(float v, float min, float max) => v < min ? min : v > max ? max : v;
     }
 }
