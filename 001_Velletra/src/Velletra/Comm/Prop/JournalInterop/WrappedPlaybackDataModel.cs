@@ -31,10 +31,11 @@ namespace Velletra.Comm.Prop.JournalInterop
                 playing.Value = playback?.Playing ?? false;
             }
 
+            // A new generator on the time property can change the play state without moving the
+            // position; the length and loop matter only when their values change.
             time.Current.ChangedEvent += (now, before) => Evaluate();
-            length.Current.ChangedEvent += (now, before) => Evaluate();
-            loop.Current.ChangedEvent += (now, before) => Evaluate();
-            Evaluate();
+            length.Bind(value => Evaluate());
+            loop.Bind(value => Evaluate());
         }
 
         public IReadonlySetting<double> EvaluatedPlayTime => evaluatedPlayTime;
