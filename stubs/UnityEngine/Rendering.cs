@@ -1,17 +1,41 @@
-// Stand-in for the Unity engine: the rendering and scripting namespaces, which the scripts import
-// without using any of their types. A namespace is seen from another assembly only through a type
-// in it, so each holds an empty internal one.
-namespace UnityEngine.Rendering
-{
-    internal static class RenderingNamespace { }
-}
+// Stand-in for the Unity engine (UnityEngine): colours, shaders, materials, meshes and renderers as
+// plain state. Nothing is drawn.
+using System;
 
-namespace UnityEngine.Rendering.Universal
+namespace UnityEngine
 {
-    internal static class UniversalNamespace { }
-}
+    public struct Color
+    {
+        public float r, g, b, a;
+        public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
+        public override string ToString() => $"RGBA({r:F3}, {g:F3}, {b:F3}, {a:F3})";
+    }
 
-namespace UnityEngine.Scripting
-{
-    internal static class ScriptingNamespace { }
+    public class Shader : Object
+    {
+        /// <summary>The shader of that name; the stand-in has no shader assets to miss.</summary>
+        public static Shader Find(string name) => new Shader { name = name };
+    }
+
+    public class Material : Object
+    {
+        public Shader shader;
+        public Material(Shader shader) { this.shader = shader; name = shader?.name; }
+    }
+
+    public class Mesh : Object { }
+
+    public class Renderer : Component
+    {
+        public Material sharedMaterial;
+    }
+
+    public class ParticleSystemRenderer : Renderer { }
+
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+    public sealed class RequireComponent : Attribute
+    {
+        public Type m_Type0;
+        public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
+    }
 }

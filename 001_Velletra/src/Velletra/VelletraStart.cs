@@ -16,6 +16,7 @@ namespace Velletra
         public Camera SceneCamera;
         private Transform cameraFocus;
         private DesktopInputDispatcher desktopInput;
+        private System.Collections.Generic.List<EngineConnector.Objects.IPropertyBoundComponent> propertyBoundComponents;
 
         void Awake()
         {
@@ -34,6 +35,7 @@ namespace Velletra
         {
             CameraData view = CameraData.ThirdPersonShooter;
             CameraManager.AddStrategy(new ThirdPersonShooterCameraViewStrategy { InclineRadians = view.InclineRadians, Offset = view.Offset });
+            propertyBoundComponents = Singletons.SessionController().CreateObjectController.SetUpPropertyBoundComponents();
         }
 
         void Update()
@@ -45,6 +47,7 @@ namespace Velletra
 
         void OnDestroy()
         {
+            propertyBoundComponents?.ForEach(component => component.Shutdown());
             if (Instance == this)
                 Instance = null;
         }
