@@ -105,6 +105,7 @@ namespace Velletra.Comm.Comm
     [JsonSerializable(typeof(RestApi.RestMetaCommunication.UploadReleaseRequest))]
     [JsonSerializable(typeof(RestApi.RestMetaCommunication.ProductType))]
     [JsonSerializable(typeof(RestApi.RestMetaCommunication.ProductPlatform))]
+    [JsonSerializable(typeof(LiveTypes.Float3), TypeInfoPropertyName = "LiveTypesFloat3")]
     internal partial class AllTypesJsonSerializationContext : JsonSerializerContext
     {
     }

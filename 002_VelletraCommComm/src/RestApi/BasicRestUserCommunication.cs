@@ -273,7 +273,7 @@ namespace Velletra.Comm.Comm.RestApi
 		/// Always closes the stream and caps the upload at 30 s, unlike UpdateUserPicture, which
 		/// leaves both to the caller.
 		/// </summary>
-		public Task PostProfilePic(string fileName, Stream stream) => RestQueryCommon.DoQueryAndDataPost(nri, e, "/" + e.ApiPath() + "/profile/picture", new SimpleUploadReq() { fileName = Path.GetFileName(fileName) }, stream, true, timeoutMs: 30000);
+		public Task PostProfilePic(string fileName, Stream stream) => RestQueryCommon.DoQueryAndDataPost(nri, e, "/" + e.ApiPath() + "/profile/picture", new SimpleUploadReq() { fileName = Path.GetFileName(fileName) }, stream, true, timeOutMs: 30000);
 
 		internal class SimpleUploadReq : IToQueryString
 		{

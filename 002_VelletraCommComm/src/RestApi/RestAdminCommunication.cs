@@ -30,7 +30,7 @@ namespace Velletra.Comm.Comm.RestApi
             if (expectMetadataType.HasValue())
                 urlProps.Add(nameof(expectMetadataType), expectMetadataType);
             if (setMeta)
-                urlProps.Add(nameof(NilQueryString.set), "true");
+                urlProps.Add("set", "true");
         }
     }
 

@@ -21,6 +21,16 @@ namespace Velletra.Comm.Comm.RestApi
         [JsonPropertyName("extension")] public readonly string extension;
         [JsonPropertyName("contentId")] public readonly Guid? contentId;
         [JsonPropertyName("contentDataId")] public readonly Guid? contentDataId;
+        public string filename;
+        public ObjectAssetDataInfo[] assets;
+        public ImportSourceInfo importSource;
+
+        public sealed class ImportSourceInfo
+        {
+            public string uploadContentUrl;
+            public long uploadContentLength;
+            public string uploadContentMd5Hash;
+        }
 
         [JsonConstructor]
         public UploadObjectInfo(Guid userId, string path, string name, string contentType, string extension, Guid? contentId, Guid? contentDataId)

@@ -1,3 +1,5 @@
+using System.Text.Json.Serialization;
+
 namespace Velletra.Base.Math
 {
     public struct Float2
@@ -7,8 +9,8 @@ namespace Velletra.Base.Math
 
         public Float2(float x, float y) { this.x = x; this.y = y; }
 
-        public float X { get => x; set => x = value; }
-        public float Y { get => y; set => y = value; }
+        [JsonIgnore] public float X { get => x; set => x = value; }
+        [JsonIgnore] public float Y { get => y; set => y = value; }
 
         public static Float2 XAxis => new Float2(1, 0);
         public static Float2 YAxis => new Float2(0, 1);

@@ -1,3 +1,5 @@
+using System.Text.Json.Serialization;
+
 namespace Velletra.Base.Math
 {
     /// <summary>
@@ -12,9 +14,9 @@ namespace Velletra.Base.Math
 
         public Float3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
 
-        public float X { get => x; set => x = value; }
-        public float Y { get => y; set => y = value; }
-        public float Z { get => z; set => z = value; }
+        [JsonIgnore] public float X { get => x; set => x = value; }
+        [JsonIgnore] public float Y { get => y; set => y = value; }
+        [JsonIgnore] public float Z { get => z; set => z = value; }
 
         public static Float3 Origin => new Float3(0, 0, 0);
         public static Float3 YAxis => new Float3(0, 1, 0);

@@ -1,3 +1,5 @@
+using System.Text.Json.Serialization;
+
 namespace Velletra.Base.Math
 {
     public struct Float4
@@ -9,10 +11,10 @@ namespace Velletra.Base.Math
 
         public Float4(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
 
-        public float X { get => x; set => x = value; }
-        public float Y { get => y; set => y = value; }
-        public float Z { get => z; set => z = value; }
-        public float W { get => w; set => w = value; }
+        [JsonIgnore] public float X { get => x; set => x = value; }
+        [JsonIgnore] public float Y { get => y; set => y = value; }
+        [JsonIgnore] public float Z { get => z; set => z = value; }
+        [JsonIgnore] public float W { get => w; set => w = value; }
 
         public Float3 XYZ => new Float3(x, y, z);
     }
