@@ -106,6 +106,7 @@ namespace Velletra.Comm.Comm
     [JsonSerializable(typeof(RestApi.RestMetaCommunication.ProductType))]
     [JsonSerializable(typeof(RestApi.RestMetaCommunication.ProductPlatform))]
     [JsonSerializable(typeof(LiveTypes.Float3), TypeInfoPropertyName = "LiveTypesFloat3")]
+    [JsonSerializable(typeof(Velletra.Base.Math.Float4))]
     internal partial class AllTypesJsonSerializationContext : JsonSerializerContext
     {
     }

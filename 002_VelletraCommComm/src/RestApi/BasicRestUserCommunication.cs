@@ -197,7 +197,7 @@ namespace Velletra.Comm.Comm.RestApi
 
 			// Opens the verification page with the system's default handler for the URL so the
 			// user can enter the code there.
-			Process.Start(codersp.verificationUrl);
+			Process.Start(new ProcessStartInfo(codersp.verificationUrl) { UseShellExecute = true });
 
 			var stt = DateTimeCache.UtcNow;
 			// With no ttl the client waits 900 s (15 minutes); the same ttl is sent to the server,
@@ -477,7 +477,7 @@ namespace Velletra.Comm.Comm.RestApi
 				// "processedobject".
 				sb.Append("&category=" + category.ToString().ToLowerInvariant());
 				if (aabb != null)
-					sb.Append(string.Format("&mnx={0:F}&mny={1:F}&mnz={2:F}&mxx={3:F}&mxy={4:F}&mxz={5:F}", aabb.min.X, aabb.min.Y, aabb.min.Z, aabb.max.X, aabb.max.Y, aabb.max.Z));
+					sb.Append(string.Format(System.Globalization.CultureInfo.InvariantCulture, "&mnx={0:F}&mny={1:F}&mnz={2:F}&mxx={3:F}&mxy={4:F}&mxz={5:F}", aabb.min.X, aabb.min.Y, aabb.min.Z, aabb.max.X, aabb.max.Y, aabb.max.Z));
 				if (holoVersion != null)
 					sb.Append("&holoVersion=" + Uri.EscapeDataString(holoVersion));
 				if (!string.IsNullOrWhiteSpace(assetParameter))
