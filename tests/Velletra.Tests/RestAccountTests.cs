@@ -56,11 +56,13 @@ namespace Velletra.Tests
         [Fact]
         public async Task SignupThenLoginGivesTokenAndWrongPasswordOrTakenEmailRaiseErrorInfo()
         {
-            var client = Anonymous(out _);
+            var client = Anonymous(out var endpoint);
+            endpoint.CustomerSubDomain = "acme";
             var signup = new SignupRequest { email = "kim@example.com", password = "secret" };
             string id = (await client.PostLocalAccountSignupAsync(signup))._id;
 
             var token = await client.PostLocalAccountLoginAsync(new LoginRequest { email = "kim@example.com", password = "secret", mfaToken = "" });
+            Assert.Equal("acme", token.domain);
             Assert.Equal(id, (await WithToken(token.token).GetUserProfileAsync()).id);
 
             var wrong = await Assert.ThrowsAsync<ErrorInfo>(() => client.PostLocalAccountLoginAsync(new LoginRequest { email = "kim@example.com", password = "nope" }));
@@ -179,9 +181,14 @@ namespace Velletra.Tests
             var updated = await client.GetUserProfileAsync(profile.id);
             Assert.Equal(("Annie", "Lee"), (updated.screenName, updated.lastName));
 
-            await client.UpdateUserPicture("pictures/me.png", new MemoryStream(new byte[] { 1, 2, 3 }), true);
+            var kept = new MemoryStream(new byte[] { 1, 2, 3 });
+            await client.UpdateUserPicture("pictures/me.png", kept, false);
             Assert.Equal("me.png", (await client.GetUserProfileAsync()).picture);
             Assert.Equal(3, backend.State.FindByEmail(email).PictureBytes.Length);
+            Assert.True(kept.CanRead);
+            var closed = new MemoryStream(new byte[] { 4 });
+            await client.PostProfilePic("other.png", closed);
+            Assert.False(closed.CanRead);
 
             var wrong = await Assert.ThrowsAsync<ErrorInfo>(() => client.UpdateUserPasswordAsync(new UserPasswordChangeRequest { currentPassword = "bad", newPassword = "pw-2" }));
             Assert.Equal(403, wrong.status);

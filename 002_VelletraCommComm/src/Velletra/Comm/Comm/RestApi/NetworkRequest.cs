@@ -117,7 +117,7 @@ namespace Velletra.Comm.Comm.RestApi
 
         async Task<HttpResponseMessage> Send()
         {
-            using var request = new HttpRequestMessage(method, uri) { Content = content };
+            var request = new HttpRequestMessage(method, uri) { Content = content };
             if (UserAgent != null)
                 request.Headers.TryAddWithoutValidation("User-Agent", UserAgent);
             if (Accept != null)
