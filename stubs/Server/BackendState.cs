@@ -1,5 +1,5 @@
 // Stand-in for the backend's storage: everything the stand-in server knows, kept in memory and guarded by one
-// lock. The Add/Require/Approve methods set up what the real backend's administrators and web pages would
+// lock (a partial class: an area keeps its own data in its own part). The Add/Require/Approve methods set up what the real backend's administrators and web pages would
 // (customers, rooms with join codes and instant links, roles, MFA policies, device approvals).
 using System;
 using System.Collections.Generic;
@@ -52,7 +52,7 @@ namespace Server
         public DateTime LastUsed;
     }
 
-    public class BackendState
+    public partial class BackendState
     {
         public readonly object Lock = new object();
 

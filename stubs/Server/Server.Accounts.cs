@@ -35,7 +35,7 @@ namespace Server
 
         static readonly IResult Unauthorized = Error(401, "Unauthorized", "A valid bearer token is required.");
 
-        public void Map(IEndpointRouteBuilder api, BackendState s)
+        public void Map(IEndpointRouteBuilder root, IEndpointRouteBuilder api, BackendState s)
         {
             api.MapPost("/signup", async (HttpContext ctx) =>
             {

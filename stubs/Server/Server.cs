@@ -1,7 +1,7 @@
 // Stand-in for the product's backend: the REST server the client library (002) calls. A small ASP.NET Core
 // server bound to a loopback address, keeping its accounts, tokens, codes and links in memory (BackendState).
 // Each area of endpoints is one class implementing IBackendArea in its own file (Server.Accounts.cs, ...);
-// every such class is mapped under "/api" at start, so a new area needs only its new file.
+// every such class is mapped at start, so a new area needs only its new file.
 using System;
 using System.Linq;
 using System.Threading.Tasks;
@@ -14,9 +14,12 @@ using Microsoft.Extensions.Logging;
 
 namespace Server
 {
+    /// <summary>
+    /// One area of endpoints; api is the "/api" group, root the server's root (for paths outside it, e.g. "/work").
+    /// </summary>
     public interface IBackendArea
     {
-        void Map(IEndpointRouteBuilder api, BackendState state);
+        void Map(IEndpointRouteBuilder root, IEndpointRouteBuilder api, BackendState state);
     }
 
     public static class BackendServer
@@ -36,7 +39,7 @@ namespace Server
 
             var api = app.MapGroup("/" + ApiPath);
             foreach (var area in typeof(BackendServer).Assembly.GetTypes().Where(t => t.IsClass && typeof(IBackendArea).IsAssignableFrom(t)))
-                ((IBackendArea)Activator.CreateInstance(area)).Map(api, state);
+                ((IBackendArea)Activator.CreateInstance(area)).Map(app, api, state);
 
             await app.StartAsync();
             return (app, app.Urls.First());
