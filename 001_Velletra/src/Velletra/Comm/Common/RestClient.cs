@@ -2,6 +2,8 @@ using System;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Text;
+using System.Text.Json;
+using System.Text.Json.Serialization.Metadata;
 using System.Threading;
 using System.Threading.Tasks;
 using Velletra.Comm.Comm;
@@ -19,11 +21,16 @@ namespace Velletra.Comm.Common
 
     /// <summary>
     /// JSON client for the calls whose paths are relative to the endpoint's API path ("object/room/..."). A
-    /// non-2xx reply becomes a failed Oper carrying the server's ErrorInfo; it does not throw.
+    /// non-2xx reply becomes a failed Oper carrying the server's ErrorInfo; it does not throw. JSON uses the
+    /// generated context's options; types the context does not list are handled by reflection.
     /// </summary>
     public class RestClient
     {
         static readonly HttpClient Http = new HttpClient(new SocketsHttpHandler { AllowAutoRedirect = false });
+        static readonly JsonSerializerOptions Json = new JsonSerializerOptions(AllTypesJsonSerializationContext.Default.Options)
+        {
+            TypeInfoResolver = JsonTypeInfoResolver.Combine(AllTypesJsonSerializationContext.Default, new DefaultJsonTypeInfoResolver())
+        };
 
         readonly RestApiEndpoint endpoint;
 
@@ -35,7 +42,7 @@ namespace Velletra.Comm.Common
         public Task<Oper<T>> GetObject<T>(string path, CancellationToken ct = default) => Send<T>(HttpMethod.Get, path, null, ct);
 
         public Task<Oper<TResp>> Post<TReq, TResp>(string path, TReq body, CancellationToken ct = default) =>
-            Send<TResp>(HttpMethod.Post, path, new StringContent(JsonSerializerHelperVelletraCommTypes.Serialize(body), Encoding.UTF8, "application/json"), ct);
+            Send<TResp>(HttpMethod.Post, path, new StringContent(JsonSerializer.Serialize(body, Json), Encoding.UTF8, "application/json"), ct);
 
         public Task<Oper<TResp>> PostMultipart<TReq, TResp>(string path, TReq body, CancellationToken ct) where TReq : IMultipartRequest =>
             Send<TResp>(HttpMethod.Post, path, body.ToMultipartContent(), ct);
@@ -57,7 +64,7 @@ namespace Velletra.Comm.Common
                 return Oper<T>.Failed(ErrorFromBody(text, code));
             if (typeof(T) == typeof(string))
                 return Oper<T>.Succeeded((T)(object)text);
-            return Oper<T>.Succeeded(JsonSerializerHelperVelletraCommTypes.Deserialize<T>(text));
+            return Oper<T>.Succeeded(JsonSerializer.Deserialize<T>(text, Json));
         }
 
         static ErrorInfo ErrorFromBody(string text, int code)
