@@ -1,6 +1,8 @@
 using UnityEngine;
+using UnityEngine.XR;
 using Velletra.EngineConnector;
 using Velletra.EngineConnector.CameraSystem;
+using Velletra.UI.Content;
 
 namespace Velletra
 {
@@ -14,6 +16,10 @@ namespace Velletra
 
         public CameraDataManager CameraManager { get; private set; }
         public Camera SceneCamera;
+        /// <summary>The VR controller with the touch pad, below the camera rig; none on the desktop.</summary>
+        public GameObject RightController;
+        public PropertiesMenu PropertiesMenu { get; private set; }
+        private ControllerInputDispatcher controllerInput;
         private Transform cameraFocus;
         private DesktopInputDispatcher desktopInput;
         private System.Collections.Generic.List<EngineConnector.Objects.IPropertyBoundComponent> propertyBoundComponents;
@@ -29,6 +35,22 @@ namespace Velletra
             Singletons.DeviceInitManager().InitDesktop(SceneCamera);
             Singletons.GlobalDataContainer().Get<SessionStateData>().InRoom = true;
             desktopInput = new DesktopInputDispatcher(new DefaultMouseMode(), Singletons.DesktopScenePointerContext(), SceneCamera);
+            PropertiesMenu = gameObject.AddComponent<PropertiesMenu>();
+            PropertiesMenu.Follow(Singletons.DesktopScenePointerContext().Get<ControllerDataContainer>().Get<SelectionData>());
+            if (RightController != null)
+                SetUpController(RightController, Singletons.RightControllerContext(), XRNode.RightHand);
+        }
+
+        /// <summary>The controller's beam joins its context, its touch pad drives the touch-pad menus, and the camera follows its forward.</summary>
+        private void SetUpController(GameObject controller, IContextAccessor context, XRNode node)
+        {
+            Singletons.DeviceInitManager().InitSpatial(controller.transform.parent, SceneCamera);
+            ((ContextAccessor)context).Set(controller.GetComponent<LocalBeamVisualizer>() ?? controller.AddComponent<LocalBeamVisualizer>());
+            var touchPad = controller.AddComponent<ContextTouchPadMenuHandler>();
+            touchPad.Context = context;
+            touchPad.Setup();
+            controllerInput = new ControllerInputDispatcher(touchPad, context, node);
+            CameraManager.AddStrategy(new ControllerForwardTracking());
         }
 
         void Start()
@@ -41,6 +63,7 @@ namespace Velletra
         void Update()
         {
             desktopInput.Update();
+            controllerInput?.Update();
             CameraManager.UpdateCamera(Time.deltaTime);
             CameraManager.ApplyToCamera(SceneCamera, cameraFocus, SceneCamera.transform);
         }

@@ -37,6 +37,13 @@ namespace Velletra.EngineConnector
         {
             Device = new InitializedDevice { Spectator = new Spectator { CurrentCamera = camera, brain = camera } };
         }
+
+        /// <summary>Adds the VR rig and the eye camera that moves in it to the device.</summary>
+        public void InitSpatial(Transform cameraRig, Camera eye)
+        {
+            Device.CameraRig = cameraRig;
+            Device.Eye = eye.transform;
+        }
     }
 
     /// <summary>The desktop spectator, and for VR the rig and the eye.</summary>

@@ -20,6 +20,13 @@ namespace Velletra.EngineConnector
         }
 
         public T Get<T>() => items.OfType<T>().FirstOrDefault();
+
+        /// <summary>Puts the item in place of any of its type, such as a controller's beam once the controller exists.</summary>
+        public void Set<T>(T item)
+        {
+            items.RemoveAll(i => i is T);
+            items.Add(item);
+        }
     }
 
     /// <summary>

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Velletra.Base.Settings;
@@ -10,18 +11,22 @@ namespace Velletra.EngineConnector
     {
         public List<PropertyId> Selected { get; } = new List<PropertyId>();
 
+        public event Action SelectionChanged;
+
         /// <summary>Replaces the selection with the object; no object clears it.</summary>
         public void SelectObject(PropertyId id)
         {
             Selected.Clear();
             if (id != null)
                 Selected.Add(id);
+            SelectionChanged?.Invoke();
         }
 
         public void ToggleSelectionOfObject(PropertyId id)
         {
             if (id != null && !Selected.Remove(id))
                 Selected.Add(id);
+            SelectionChanged?.Invoke();
         }
     }
 

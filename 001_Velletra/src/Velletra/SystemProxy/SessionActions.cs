@@ -18,11 +18,4 @@ namespace Velletra.SystemProxy
             Singletons.GlobalDataContainer().Get<SessionStateData>().Highlights.Add((id, highlight, priority));
         }
     }
-
-    public static class RoleAndPermissionHelpers
-    {
-        /// <summary>Whether the user's role in the session allows the policy on the content.</summary>
-        public static bool QuickEvaluateContentPolicy(string policy, PropertyId contentId) =>
-            !Singletons.GlobalDataContainer().Get<SessionStateData>().DeniedContentPolicies.Contains(policy);
-    }
 }

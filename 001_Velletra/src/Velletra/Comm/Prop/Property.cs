@@ -36,10 +36,11 @@ namespace Velletra.Comm.Prop
     /// A property whose value comes from its assignments: the highest priority wins, and among equal
     /// priorities the latest. Until anything is assigned, the value is the default it was defined with.
     /// </summary>
-    public class Property<T> : IPropertyValue<T>
+    public class Property<T> : IPropertyValue<T>, IProperty
     {
         private readonly List<(string Id, int Priority, long Order, IGenerator<T> Generator)> assignments = new();
         private readonly Setting<EvaluatedValue<T>> current;
+        private readonly Setting<PropertyMetadata> baseMeta = new Setting<PropertyMetadata>();
         private long order;
 
         public Property(T defaultValue)
@@ -48,6 +49,16 @@ namespace Velletra.Comm.Prop
         }
 
         public IReadonlySetting<EvaluatedValue<T>> Current => current;
+        public IReadonlySetting<PropertyMetadata> BaseMeta => baseMeta;
+        public string Identifier { get; private set; }
+        public PropertySetManager Container { get; private set; }
+
+        internal void Define(string identifier, PropertySetManager container, PropertyMetadata metadata)
+        {
+            Identifier = identifier;
+            Container = container;
+            baseMeta.Value = metadata;
+        }
 
         public void UpdateValue(string assignmentId, int priority, IGenerator<T> generator)
         {

@@ -1,3 +1,5 @@
+using Velletra.Comm.Prop.Gen;
+
 namespace Velletra.Comm.Prop
 {
     /// <summary>A group of properties in the editor, such as Material or Audio.</summary>
@@ -27,5 +29,8 @@ namespace Velletra.Comm.Prop
         public bool Advanced { get; set; }
         public bool ShowOnRoot { get; set; }
         public float? Order { get; set; }
+
+        /// <summary>The rule that decides whether the editor shows the property; none shows it.</summary>
+        public IGenerator<bool> UiVisibility { get; set; }
     }
 }

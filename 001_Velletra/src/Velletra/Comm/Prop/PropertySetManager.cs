@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Velletra.Base.Math;
+using Velletra.Base.Settings;
 using Velletra.Comm.Prop.BoolProp;
 using Velletra.Comm.Prop.ColorProp;
 using Velletra.Comm.Prop.LinkProp;
@@ -18,7 +19,7 @@ namespace Velletra.Comm.Prop
     {
         private readonly PropertySetManager parent;
         private readonly Dictionary<string, PropertySetManager> children = new();
-        private readonly Dictionary<string, object> properties = new();
+        private readonly NotifyDictionary<string, IProperty> properties = new();
         private readonly List<object> contexts = new();
 
         /// <summary>A container with no parent is the root of its tree.</summary>
@@ -30,6 +31,10 @@ namespace Velletra.Comm.Prop
         }
 
         public string Id { get; }
+
+        public IReadonlyNotifyDictionary<string, IProperty> Properties => properties;
+
+        public IEnumerable<PropertySetManager> Children => children.Values;
 
         public PropertyId AbsoluteId => parent == null ? PropertyId.Empty : parent.AbsoluteId.Push(Id);
 
@@ -50,11 +55,11 @@ namespace Velletra.Comm.Prop
 
         private PropertySetManager Root => parent == null ? this : parent.Root;
 
-        public IDisposable DefineScalarProperty(string name, double defaultValue, ScalarPropertyMetadata metadata) => Define(name, new ScalarProperty(defaultValue));
-        public IDisposable DefineBooleanProperty(string name, bool defaultValue, BooleanPropertyMetadata metadata) => Define(name, new BooleanProperty(defaultValue));
-        public IDisposable DefineStringProperty(string name, string defaultValue, PropertyMetadata metadata) => Define(name, new Property<string>(defaultValue));
-        public IDisposable DefineLinkProperty(string name, PropertyId defaultValue, LinkPropertyMetadata metadata) => Define(name, new Property<PropertyId>(defaultValue));
-        public IDisposable DefineColorProperty(string name, Color4F defaultValue, ColorPropertyMetadata metadata) => Define(name, new Property<Color4F>(defaultValue));
+        public IDisposable DefineScalarProperty(string name, double defaultValue, ScalarPropertyMetadata metadata) => Define(name, new ScalarProperty(defaultValue), metadata);
+        public IDisposable DefineBooleanProperty(string name, bool defaultValue, BooleanPropertyMetadata metadata) => Define(name, new BooleanProperty(defaultValue), metadata);
+        public IDisposable DefineStringProperty(string name, string defaultValue, PropertyMetadata metadata) => Define(name, new Property<string>(defaultValue), metadata);
+        public IDisposable DefineLinkProperty(string name, PropertyId defaultValue, LinkPropertyMetadata metadata) => Define(name, new Property<PropertyId>(defaultValue), metadata);
+        public IDisposable DefineColorProperty(string name, Color4F defaultValue, ColorPropertyMetadata metadata) => Define(name, new Property<Color4F>(defaultValue), metadata);
 
         /// <summary>Each Get returns null when no property of that kind is defined under the name.</summary>
         public IScalarProperty GetScalarProperty(string name) => Get<IScalarProperty>(name);
@@ -72,8 +77,9 @@ namespace Velletra.Comm.Prop
 
         public T GetContext<T>() where T : class => contexts.OfType<T>().FirstOrDefault();
 
-        private IDisposable Define(string name, object property)
+        private IDisposable Define<T>(string name, Property<T> property, PropertyMetadata metadata)
         {
+            property.Define(name, this, metadata);
             properties.Add(name, property);
             return new Hook(() => properties.Remove(name));
         }
