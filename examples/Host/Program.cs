@@ -1,6 +1,7 @@
 // The engine host: builds a small scene, starts the program's start component and runs frames.
 using System;
 using UnityEngine;
+using UnityEngine.XR;
 using Velletra;
 using Velletra.Comm.Prop;
 using Velletra.EngineConnector;
@@ -31,8 +32,14 @@ sparks.AddComponent<ParticleSystem>();
 sparks.AddComponent<ParticleSystemRenderer>();
 sparks.AddComponent<ParticleProperties>();
 
+// A VR rig whose right controller points ahead and down at the floor.
+var controller = new GameObject("Right Controller");
+controller.transform.parent = new GameObject("Camera Rig").transform;
+controller.transform.position = new Vector3(0, 1.2f, 0);
+controller.transform.rotation = Quaternion.LookRotation(new Vector3(0, -1, 1), Vector3.up);
+
 var app = new GameObject("Velletra");
-app.AddComponent<VelletraStart>();
+app.AddComponent<VelletraStart>().RightController = controller;
 app.SendMessage("Awake");
 app.SendMessage("Start");
 var speakerProperties = Singletons.SessionController().Properties.SearchForContainer(Singletons.SessionObjectTracker().FindIdWithGameObject(speaker));
@@ -52,6 +59,17 @@ for (int frame = 1; frame <= 120; frame++)
     if (frame % 30 == 0)
         Console.WriteLine($"frame {frame}: camera at {camera.transform.position}, looking {camera.transform.forward}, fov {camera.fieldOfView:F0}, orthographic {camera.orthographic}");
 }
+
+// The touch pad pressed at its top and released: the teleport menu moves the camera where the beam meets the floor.
+var touchPad = InputDevices.GetDeviceAtXRNode(XRNode.RightHand);
+touchPad.SetFeatureValue(CommonUsages.primary2DAxis, new Vector2(0, 1));
+foreach (bool down in new[] { true, false })
+{
+    touchPad.SetFeatureValue(CommonUsages.primary2DAxisTouch, down);
+    touchPad.SetFeatureValue(CommonUsages.primary2DAxisClick, down);
+    app.SendMessage("Update");
+}
+Console.WriteLine($"after the touch-pad teleport: camera at {camera.transform.position}");
 
 var pointer = Singletons.DesktopScenePointerContext();
 Console.WriteLine($"selected: {string.Join(", ", pointer.Get<ControllerDataContainer>().Get<SelectionData>().Selected)}; open dialogs: {string.Join(", ", pointer.Get<OpenDialogs>().Keys)}");

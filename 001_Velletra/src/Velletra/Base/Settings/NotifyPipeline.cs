@@ -77,36 +77,35 @@ namespace Velletra.Base.Settings
         private readonly NotifyList<U> result = new NotifyList<U>();
         private readonly List<T> sourceItems = new List<T>();
         private readonly IReadonlyNotifyList<T> source;
+        private readonly Action<IReadonlyNotifyList<T>, T, int> onAdded;
+        private readonly Action<IReadonlyNotifyList<T>, T> onRemoved;
 
         public NotifyListTranslator(IReadonlyNotifyList<T> source, Func<T, U> translate)
         {
             this.source = source;
-            OnAdded = (list, item, index) =>
+            onAdded = (list, item, index) =>
             {
                 sourceItems.Insert(index, item);
                 result.Insert(index, translate(item));
             };
-            OnRemoved = (list, item) =>
+            onRemoved = (list, item) =>
             {
                 int index = sourceItems.IndexOf(item);
                 sourceItems.RemoveAt(index);
                 result.RemoveAt(index);
             };
-            source.ItemAddedEvent += OnAdded;
-            source.ItemRemovedEvent += OnRemoved;
+            source.ItemAddedEvent += onAdded;
+            source.ItemRemovedEvent += onRemoved;
             for (int i = 0; i < source.Count; i++)
-                OnAdded(source, source[i], i);
+                onAdded(source, source[i], i);
         }
-
-        private Action<IReadonlyNotifyList<T>, T, int> OnAdded { get; }
-        private Action<IReadonlyNotifyList<T>, T> OnRemoved { get; }
 
         public IReadonlyNotifyList<U> Result => result;
 
         public void Dispose()
         {
-            source.ItemAddedEvent -= OnAdded;
-            source.ItemRemovedEvent -= OnRemoved;
+            source.ItemAddedEvent -= onAdded;
+            source.ItemRemovedEvent -= onRemoved;
         }
     }
 
