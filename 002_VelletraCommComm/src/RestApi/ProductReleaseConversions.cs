@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Velletra.Comm.Comm.LiveTypes;
 
@@ -33,9 +34,7 @@ namespace Velletra.Comm.Comm.RestApi
                 MinimumRelease = pi.minimumRelease?.ToPb()
             };
 
-            // Assumes metadata is non-null; unlike the release fields, a reply without metadata
-            // would throw here.
-            ret.Metadata.Add(pi.metadata.Select(kvp=>new ProductMetadata { Key = kvp.Key, Val = kvp.Value }));
+            ret.Metadata.Add((pi.metadata ?? new Dictionary<string, string>()).Select(kvp=>new ProductMetadata { Key = kvp.Key, Val = kvp.Value }));
 
             return ret;
         }
@@ -44,7 +43,7 @@ namespace Velletra.Comm.Comm.RestApi
         {
             return new Release
             {
-                UpdateMessage = ri.updateMessage,
+                UpdateMessage = ri.updateMessage ?? "",
                 Version = ri.version,
                 Url = ri.url
             };

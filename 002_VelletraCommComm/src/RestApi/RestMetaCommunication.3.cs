@@ -350,19 +350,17 @@ namespace Velletra.Comm.Comm.RestApi
                 var ret = new List<string>();
 
                 if (!string.IsNullOrWhiteSpace(version))
-                    ret.Add("version=" + version);
+                    ret.Add("version=" + Uri.EscapeDataString(version));
 
                 if (!string.IsNullOrWhiteSpace(updateMessage))
-                    ret.Add("updateMessage=" + updateMessage);
+                    ret.Add("updateMessage=" + Uri.EscapeDataString(updateMessage));
 
                 if (!string.IsNullOrWhiteSpace(filename))
-                    ret.Add("filename=" + filename);
+                    ret.Add("filename=" + Uri.EscapeDataString(filename));
 
-                ret.Add("product=" + product);
+                ret.Add("product=" + Uri.EscapeDataString(product ?? ""));
 
-                // The whole joined string is escaped once, so "&" and "=" inside values are not
-                // encoded and would split or corrupt the parameters.
-                return Uri.EscapeUriString(string.Join("&", ret.ToArray()));
+                return string.Join("&", ret.ToArray());
             }
         }
 
