@@ -13,6 +13,13 @@ namespace Velletra.Comm.Comm
         UseStringEnumConverter = true,
         Converters = new[] { typeof(JsonStringEnumConverter<RestApi.AvatarSelectionRestSourceEnum>) })]
 
+    [JsonSerializable(typeof(Common.RestDataModels.JoinCodeCreation))]
+    [JsonSerializable(typeof(RestApi.ObjectsListResponse))]
+    [JsonSerializable(typeof(RestApi.HoloObjectMetadata))]
+    [JsonSerializable(typeof(RestApi.ImportContentInfo?))]
+    [JsonSerializable(typeof(RestApi.UploadResult))]
+    [JsonSerializable(typeof(RestApi.RestAdminCommunication.LoginResult))]
+    [JsonSerializable(typeof(CollabSessionMetadataIntermediateRest))]
     [JsonSerializable(typeof(RestApi.AvatarSelectionRestSourceEnum))]
     [JsonSerializable(typeof(RestApi.ErrorInfoSerializable))]
     [JsonSerializable(typeof(Content.CoPresenceRecordJson))]

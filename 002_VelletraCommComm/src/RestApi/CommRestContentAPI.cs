@@ -213,9 +213,8 @@ namespace Velletra.Comm.Comm.RestApi
             if (!oper.Ok(out var error))
                 return Result.PassError(error);
 
-            // Reached only on success, so the callback always receives true plus whatever message
-            // the error info holds.
-            cb?.Invoke(oper.succeeded, oper.errorInfo.message);
+            // Reached only on success, so the callback always receives true and no error message.
+            cb?.Invoke(oper.succeeded, oper.errorInfo?.message);
 
             return Result.Success();
         }

@@ -51,7 +51,7 @@ namespace Velletra.Comm.Comm.RestApi
 
             // The callback fires before the result is checked, so it receives both successes and
             // failures.
-            callback?.Invoke(oper.succeeded, oper.errorInfo.message);
+            callback?.Invoke(oper.succeeded, oper.errorInfo?.message);
 
             return oper.Ok(out var error)
                 ? Result<LoginResult>.Success(oper.Value)
@@ -61,12 +61,12 @@ namespace Velletra.Comm.Comm.RestApi
         #region Nested Types
         public sealed class LoginResult
         {
-            public readonly string token;
-            public readonly string email;
-            public readonly bool isAdmin;
-            public readonly bool canManagePermissions;
-            public readonly bool canManageProducts;
-            public readonly bool canUnregisteredProd;
+            public string token;
+            public string email;
+            public bool isAdmin;
+            public bool canManagePermissions;
+            public bool canManageProducts;
+            public bool canUnregisteredProd;
         }
 
         public sealed class AdminApiKeyLoginRequest

@@ -37,10 +37,8 @@ namespace Velletra.Comm.Comm.RestApi
                 urlProps.Add(nameof(targetDirectHelp), targetDirectHelp);
             if (expectMetadataType.HasValue())
                 urlProps.Add(nameof(expectMetadataType), expectMetadataType);
-            // The key comes from NilQueryString.set, so renaming that member changes the query
-            // key.
             if (setMeta)
-                urlProps.Add(nameof(NilQueryString.set), "true");
+                urlProps.Add("set", "true");
         }
     }
 

@@ -58,13 +58,10 @@ namespace Velletra.Comm.Comm.RestApi
 
     public partial class RestRoomCommunication : IRestRoomCommunication
     {
-        /// <summary>
-        /// roomId is a readonly field, and the context ignores readonly fields.
-        /// </summary>
         public sealed class RoomIdResp
         {
             [JsonPropertyName("roomId")]
-            public readonly Guid? roomId;
+            public Guid? roomId;
         }
 
         public sealed class UpdateRoomMemberMetadataRequest

@@ -49,11 +49,11 @@ namespace Velletra.Comm.Comm.RestApi
     {
         public sealed class ImportObjectRequest
         {
-            [JsonPropertyName("objectName")] public readonly string objectName;
+            [JsonPropertyName("objectName")] public string objectName;
 
-            [JsonPropertyName("importPath")] public readonly string importPath;
+            [JsonPropertyName("importPath")] public string importPath;
 
-            [JsonPropertyName("roomId")] public readonly Guid? roomId;
+            [JsonPropertyName("roomId")] public Guid? roomId;
 
             [JsonConstructor]
             public ImportObjectRequest([NotNull] string objectName, [NotNull] string importPath, Guid? roomId)

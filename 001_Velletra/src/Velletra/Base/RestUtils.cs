@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Net.Http;
-using System.Net.Http.Headers;
 using System.Text;
 using System.Threading.Tasks;
 using Velletra.Base.Core;
@@ -50,12 +48,13 @@ namespace Velletra.Base
     }
 
     /// <summary>
-    /// Sends one request to a full url with the caller's token. The payload is serialized as JSON, or sent as
-    /// is when it is already JSON text (ProcessedJson); query entries are appended escaped.
+    /// Sends one request to a full url with the caller's token, through RestQueryCommon. The payload is serialized
+    /// as JSON, or sent as is when it is already JSON text (ProcessedJson); query entries are appended escaped. A
+    /// server error comes back as a failed result.
     /// </summary>
     public static class RestUtils
     {
-        static readonly HttpClient Http = new HttpClient(new SocketsHttpHandler { AllowAutoRedirect = false });
+        static readonly INetworkRequestImplementation Network = new FrameworkNetworkRequestImplementation();
 
         public static async Task<ServerResult<T>> SendRequest<T>(string jwt, object payload, string url, DataMarshalType marshalType = DataMarshalType.Json,
             HTTPMethodType methodType = HTTPMethodType.POST, Dictionary<string, object> query = null)
@@ -63,21 +62,39 @@ namespace Velletra.Base
             if (query != null && query.Count > 0)
                 url += (url.Contains('?') ? "&" : "?") + string.Join("&", query.Select(kv => Uri.EscapeDataString(kv.Key) + "=" + Uri.EscapeDataString(Convert.ToString(kv.Value))));
 
-            using var request = new HttpRequestMessage(new HttpMethod(methodType.ToString()), url);
-            if (!string.IsNullOrEmpty(jwt))
-                request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", jwt);
-            if (payload != null)
+            var uri = new Uri(url);
+            var server = new RestApiEndpoint(uri.GetLeftPart(UriPartial.Authority)) { AuthorizationToken = jwt };
+            string path = uri.PathAndQuery;
+            object body = payload;
+            if (marshalType == DataMarshalType.ProcessedJson && payload != null)
             {
-                string json = marshalType == DataMarshalType.ProcessedJson ? (string)payload : JsonSerializerHelperVelletraCommTypes.Serialize(payload);
-                request.Content = new StringContent(json, Encoding.UTF8, "application/json");
+                var json = new TypedMemoryStream { ContentType = "application/json" };
+                json.Write(Encoding.UTF8.GetBytes((string)payload));
+                json.Position = 0;
+                body = json;
             }
 
-            using var response = await Http.SendAsync(request);
-            string text = await response.Content.ReadAsStringAsync();
-            int code = (int)response.StatusCode;
-            if (code < 200 || code >= 300)
-                return new ErrorInfo(text, code);
-            return new ServerResult<T> { success = true, data = JsonSerializerHelperVelletraCommTypes.Deserialize<T>(text) };
+            try
+            {
+                string text = methodType switch
+                {
+                    HTTPMethodType.GET => await RestQueryCommon.DoJsonGet<string>(Network, server, path),
+                    HTTPMethodType.PATCH => await RestQueryCommon.DoJsonPatch<object, string>(Network, server, path, body),
+                    HTTPMethodType.DELETE => await Delete(server, path, body),
+                    _ => await RestQueryCommon.DoJsonPost<object, string>(Network, server, path, body)
+                };
+                return new ServerResult<T> { success = true, data = string.IsNullOrEmpty(text) ? default : JsonSerializerHelperVelletraCommTypes.Deserialize<T>(text) };
+            }
+            catch (ErrorInfo e)
+            {
+                return e;
+            }
+        }
+
+        static async Task<string> Delete(RestApiEndpoint server, string path, object body)
+        {
+            await RestQueryCommon.DoJsonDelete(Network, server, path, body);
+            return null;
         }
     }
 }

@@ -1,12 +1,7 @@
 using System;
 using System.Net.Http;
-using System.Net.Http.Headers;
-using System.Text;
-using System.Text.Json;
-using System.Text.Json.Serialization.Metadata;
 using System.Threading;
 using System.Threading.Tasks;
-using Velletra.Comm.Comm;
 using Velletra.Comm.Comm.RestApi;
 
 namespace Velletra.Comm.Common
@@ -20,64 +15,63 @@ namespace Velletra.Comm.Common
     }
 
     /// <summary>
-    /// JSON client for the calls whose paths are relative to the endpoint's API path ("object/room/..."). A
-    /// non-2xx reply becomes a failed Oper carrying the server's ErrorInfo; it does not throw. JSON uses the
-    /// generated context's options; types the context does not list are handled by reflection.
+    /// Client for the calls whose paths are relative to the endpoint's API path ("object/room/..."), sent through
+    /// RestQueryCommon over an INetworkRequestImplementation. A non-2xx reply becomes a failed Oper carrying the
+    /// server's ErrorInfo; it does not throw. JSON goes through the generated context.
     /// </summary>
     public class RestClient
     {
-        static readonly HttpClient Http = new HttpClient(new SocketsHttpHandler { AllowAutoRedirect = false });
-        static readonly JsonSerializerOptions Json = new JsonSerializerOptions(AllTypesJsonSerializationContext.Default.Options)
-        {
-            TypeInfoResolver = JsonTypeInfoResolver.Combine(AllTypesJsonSerializationContext.Default, new DefaultJsonTypeInfoResolver())
-        };
-
         readonly RestApiEndpoint endpoint;
+        readonly INetworkRequestImplementation network;
 
-        public RestClient(RestApiEndpoint endpoint)
+        public RestClient(RestApiEndpoint endpoint, INetworkRequestImplementation network = null)
         {
             this.endpoint = endpoint;
+            this.network = network ?? new FrameworkNetworkRequestImplementation();
         }
 
-        public Task<Oper<T>> GetObject<T>(string path, CancellationToken ct = default) => Send<T>(HttpMethod.Get, path, null, ct);
+        public Task<Oper<T>> GetObject<T>(string path, CancellationToken ct = default) =>
+            Run<T>(ct, () => RestQueryCommon.DoJsonGet<string>(network, endpoint, ApiPath(path)));
 
-        public Task<Oper<TResp>> Post<TReq, TResp>(string path, TReq body, CancellationToken ct = default) =>
-            Send<TResp>(HttpMethod.Post, path, new StringContent(JsonSerializer.Serialize(body, Json), Encoding.UTF8, "application/json"), ct);
+        public Task<Oper<TResp>> Post<TReq, TResp>(string path, TReq body, CancellationToken ct = default) where TReq : class =>
+            Run<TResp>(ct, () => RestQueryCommon.DoJsonPost<TReq, string>(network, endpoint, ApiPath(path), body));
 
-        public Task<Oper<TResp>> PostMultipart<TReq, TResp>(string path, TReq body, CancellationToken ct) where TReq : IMultipartRequest =>
-            Send<TResp>(HttpMethod.Post, path, body.ToMultipartContent(), ct);
-
-        async Task<Oper<T>> Send<T>(HttpMethod method, string path, HttpContent content, CancellationToken ct)
+        public async Task<Oper<TResp>> PostMultipart<TReq, TResp>(string path, TReq body, CancellationToken ct) where TReq : IMultipartRequest
         {
-            using var request = new HttpRequestMessage(method, endpoint.GetUri("/" + endpoint.ApiPath() + "/" + path, null)) { Content = content };
-            request.Headers.TryAddWithoutValidation("User-Agent", IntegrationInfo.ComputeUserAgent());
-            request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-            if (!string.IsNullOrEmpty(endpoint.AuthorizationToken))
-                request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", endpoint.AuthorizationToken);
-            if (!string.IsNullOrEmpty(endpoint.CustomerSubDomain))
-                request.Headers.Add("X-Customer-Domain", endpoint.CustomerSubDomain);
-
-            using var response = await Http.SendAsync(request, ct);
-            string text = await response.Content.ReadAsStringAsync(ct);
-            int code = (int)response.StatusCode;
-            if (code < 200 || code >= 300)
-                return Oper<T>.Failed(ErrorFromBody(text, code));
-            if (typeof(T) == typeof(string))
-                return Oper<T>.Succeeded((T)(object)text);
-            return Oper<T>.Succeeded(JsonSerializer.Deserialize<T>(text, Json));
+            using var form = body.ToMultipartContent();
+            var buffer = new TypedMemoryStream { ContentType = form.Headers.ContentType.ToString() };
+            await form.CopyToAsync(buffer, ct);
+            buffer.Position = 0;
+            return await Run<TResp>(ct, () => RestQueryCommon.DoJsonPost<TypedMemoryStream, string>(network, endpoint, ApiPath(path), buffer, null, int.MaxValue));
         }
 
-        static ErrorInfo ErrorFromBody(string text, int code)
+        public async Task<Result> Delete(string path, CancellationToken ct = default)
         {
+            var oper = await Run<string>(ct, async () =>
+            {
+                await RestQueryCommon.DoJsonDelete(network, endpoint, ApiPath(path));
+                return null;
+            });
+            return oper.Ok(out var error) ? Result.Success() : Result.PassError(error);
+        }
+
+        string ApiPath(string path) => "/" + endpoint.ApiPath() + "/" + path;
+
+        static async Task<Oper<T>> Run<T>(CancellationToken ct, Func<Task<string>> call)
+        {
+            ct.ThrowIfCancellationRequested();
+            string text;
             try
             {
-                var info = JsonSerializerHelperVelletraCommTypes.Deserialize<ErrorInfoSerializable>(text);
-                return info == null ? new ErrorInfo(text, code) : new ErrorInfo(info, code);
+                text = await call();
             }
-            catch (System.Text.Json.JsonException)
+            catch (ErrorInfo e)
             {
-                return new ErrorInfo(text, code);
+                return Oper<T>.Failed(e);
             }
+            if (typeof(T) == typeof(string))
+                return Oper<T>.Succeeded((T)(object)text);
+            return Oper<T>.Succeeded(string.IsNullOrEmpty(text) ? default : JsonSerializerHelperVelletraCommTypes.Deserialize<T>(text));
         }
     }
 

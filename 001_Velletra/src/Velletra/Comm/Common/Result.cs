@@ -31,6 +31,7 @@ namespace Velletra.Comm.Common
 
         public static Result<T> Success(T value) => new Result<T> { succeeded = true, Value = value };
         public new static Result<T> PassError(ErrorInfo error) => new Result<T> { errorInfo = error };
+        public new static Result<T> ProcessException(string message) => PassError(new ErrorInfo(message));
         public new static Result<T> ProcessException(Exception e) => PassError(ToErrorInfo(e));
     }
 

@@ -74,9 +74,17 @@ namespace Velletra.Comm.Comm.RestApi
         static HttpContent Raw(Stream body)
         {
             var content = new StreamContent(body);
-            content.Headers.ContentType = new MediaTypeHeaderValue("application/octet-stream");
+            content.Headers.ContentType = MediaTypeHeaderValue.Parse((body as TypedMemoryStream)?.ContentType ?? "application/octet-stream");
             return content;
         }
+    }
+
+    /// <summary>
+    /// A raw body that names its own content type (e.g. a multipart form with its boundary).
+    /// </summary>
+    public class TypedMemoryStream : MemoryStream
+    {
+        public string ContentType;
     }
 
     class FrameworkNetworkRequest : INetworkRequest

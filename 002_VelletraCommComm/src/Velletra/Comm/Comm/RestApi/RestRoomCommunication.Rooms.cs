@@ -10,7 +10,7 @@ namespace Velletra.Comm.Comm.RestApi
 {
     /// <summary>
     /// The room calls of IRestRoomCommunication: each posts its request under "room" and passes on the server's
-    /// answer or error.
+    /// answer or error; an exception, also one building the request, becomes a failed Result.
     /// </summary>
     public partial class RestRoomCommunication : RestCommunicationBase
     {
@@ -30,11 +30,11 @@ namespace Velletra.Comm.Comm.RestApi
                 createRoomGuests = guests?.Select(g => new CreateRoomGuestsRest { username = g.username, inviter = g.inviter }).ToArray(),
                 createRoomGroups = groupInvitees?.Select(g => new CreateRoomGroupsRest { groupId = g.groupId, inviter = g.inviter }).ToArray()
             };
-            return Run(Client.Post<CreateRoomRequest, RoomIdResp>("room", request, Ct));
+            return Run(() => Client.Post<CreateRoomRequest, RoomIdResp>("room", request, Ct));
         }
 
         public Task<Result<JoinCodeCreation>> CreateJoinCode(string roomId, Guid? configId, Guid? configEpochId) =>
-            Run(Client.Post<JoinCodeRequest, JoinCodeCreation>("room/joincode", new JoinCodeRequest { roomId = Guid.Parse(roomId), configId = configId, configEpochId = configEpochId }, Ct));
+            Run(() => Client.Post<JoinCodeRequest, JoinCodeCreation>("room/joincode", new JoinCodeRequest { roomId = Guid.Parse(roomId), configId = configId, configEpochId = configEpochId }, Ct));
 
         public Task<Result<CommIdResult>> CopyExistingRoom(Guid? srcRoomId, bool copyMetadata, bool copyState, bool copyTemplateMetadata, string roomName) =>
             Copy("room/copy", srcRoomId, copyMetadata, copyState, copyTemplateMetadata, roomName);
@@ -46,11 +46,11 @@ namespace Velletra.Comm.Comm.RestApi
             Copy("room/copy/state", srcRoomId, copyMetadata, copyState, copyTemplateMetadata, roomName);
 
         public Task<Result<CommIdResult>> RestoreTemplateRoom(Guid roomId, Guid templateId, bool copyMetadata, bool copyState) =>
-            Run(Client.Post<TemplatizeRoomRequest, CommIdResult>($"room/{roomId.ToDashedString()}/template/{templateId.ToDashedString()}/restore",
+            Run(() => Client.Post<TemplatizeRoomRequest, CommIdResult>($"room/{roomId.ToDashedString()}/template/{templateId.ToDashedString()}/restore",
                 new TemplatizeRoomRequest { copyMetadata = copyMetadata, copyState = copyState }, Ct));
 
         Task<Result<CommIdResult>> Copy(string path, Guid? srcRoomId, bool copyMetadata, bool copyState, bool copyTemplateMetadata, string roomName) =>
-            Run(Client.Post<CopyRoomRequest, CommIdResult>(path, new CopyRoomRequest
+            Run(() => Client.Post<CopyRoomRequest, CommIdResult>(path, new CopyRoomRequest
             {
                 srcRoomId = srcRoomId,
                 copyMetadata = copyMetadata,
@@ -59,11 +59,11 @@ namespace Velletra.Comm.Comm.RestApi
                 roomName = roomName
             }, Ct));
 
-        static async Task<Result<T>> Run<T>(Task<Oper<T>> call)
+        static async Task<Result<T>> Run<T>(Func<Task<Oper<T>>> call)
         {
             try
             {
-                return await call;
+                return await call();
             }
             catch (Exception e)
             {

@@ -89,7 +89,7 @@ namespace Velletra.Comm.Comm.RestApi
     }
 
     /// <summary>
-    /// The objects of a room; the fields of each object come with the content calls that read them.
+    /// The objects of a room, each with the fields the listing filters on.
     /// </summary>
     public class ObjectsListResponse
     {
@@ -97,6 +97,9 @@ namespace Velletra.Comm.Comm.RestApi
 
         public class Object
         {
+            public System.Guid id;
+            public string name;
+            public string contentType;
         }
     }
 
