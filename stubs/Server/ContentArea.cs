@@ -75,7 +75,6 @@ namespace Server
         record ImportBody(string objectName, string importPath, Guid? roomId);
         record InstantiateBody(string roomId, string canonicalName);
 
-        static readonly IResult Unauthorized = Error(401, "Unauthorized", "A valid bearer token is required.");
         static readonly IResult NoRoom = Error(404, "RoomNotFound", "The room does not exist.");
 
         public void Map(IEndpointRouteBuilder root, IEndpointRouteBuilder api, BackendState s)

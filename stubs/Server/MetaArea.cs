@@ -20,7 +20,6 @@ namespace Server
         record CreateProductBody(string name, string productId, string productType, string currentRelease, string minimumRelease, string[] platforms);
         record UpdateProductBody(string name, string currentRelease, string minimumRelease);
 
-        internal static readonly IResult Unauthorized = Error(401, "Unauthorized", "A valid bearer token is required.");
 
         public void Map(IEndpointRouteBuilder root, IEndpointRouteBuilder api, BackendState s)
         {

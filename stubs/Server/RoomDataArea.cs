@@ -30,7 +30,6 @@ namespace Server
 
     public class RoomDataArea : IBackendArea
     {
-        static readonly IResult Unauthorized = Error(401, "Unauthorized", "A valid bearer token is required.");
 
         public void Map(IEndpointRouteBuilder root, IEndpointRouteBuilder api, BackendState s)
         {

@@ -73,7 +73,6 @@ namespace Server
         record CopyBody(Guid? srcRoomId, bool? copyMetadata, bool? copyState, bool? copyTemplateMetadata, string roomName);
         record RestoreBody(bool copyMetadata, bool copyState);
 
-        static readonly IResult Unauthorized = Error(401, "Unauthorized", "A valid bearer token is required.");
 
         public void Map(IEndpointRouteBuilder root, IEndpointRouteBuilder api, BackendState s)
         {

@@ -33,7 +33,6 @@ namespace Server
         record KeysBody(string[] keys);
         record ApiKeyBody(string name);
 
-        static readonly IResult Unauthorized = Error(401, "Unauthorized", "A valid bearer token is required.");
 
         public void Map(IEndpointRouteBuilder root, IEndpointRouteBuilder api, BackendState s)
         {

@@ -60,5 +60,8 @@ namespace Server
 
         public static IResult Error(int status, string code, string message, string additionalData = null) =>
             Results.Json(new { httpStatus = status, code, message, additionalData }, statusCode: status);
+
+        /// <summary>The answer to a call without a valid token.</summary>
+        public static readonly IResult Unauthorized = Error(401, "Unauthorized", "A valid bearer token is required.");
     }
 }
