@@ -74,7 +74,7 @@ public class ParticleProperties : APropertyBoundComponent, IPropertyBoundCompone
         main.scalingMode = ParticleSystemScalingMode.Hierarchy;//hierarchy particles
 
         Reg(container.DefineStringProperty("type", "part", PropertyDefs.PropertyContext_Type_Meta));
-        Reg(container.DefineStringProperty("parttype", "particles", PropertyDefs.PropertyContext_Type_Meta));
+        Reg(container.DefineStringProperty("parttype", "particles", PropertyDefs.PropertyContext_PartType_Meta));
         Reg(container.DefineStringProperty("name", gameObject.name, PropertyDefs.Objects_Name_Meta));
         Reg(container.DefineLinkProperty("parent", new PropertyId($"../{contextcontainer.Id}"), PropertyDefs.Objects_Parent_Meta));
 

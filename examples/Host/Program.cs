@@ -1,11 +1,12 @@
 // The engine host: builds a small scene, starts the program's start component and runs frames.
 using System;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.XR;
 using Velletra;
-using Velletra.Comm.Prop;
 using Velletra.EngineConnector;
 using Velletra.UI;
+using Velletra.UI.Content;
 
 var cameraObject = new GameObject("Main Camera") { tag = "MainCamera" };
 Camera camera = cameraObject.AddComponent<Camera>();
@@ -19,7 +20,6 @@ var crate = new GameObject("Crate");
 crate.transform.position = new Vector3(0, 0.5f, 3);
 crate.AddComponent<BoxCollider>();
 crate.AddComponent<RootObjectIdentifier>();
-Singletons.SessionObjectTracker().Register(new PropertyId("crate"), crate);
 var wall = new GameObject("Wall") { layer = 19 };
 wall.transform.position = new Vector3(0, 1.5f, 5);
 wall.AddComponent<BoxCollider>().size = new Vector3(10, 3, 0.2f);
@@ -31,6 +31,8 @@ var sparks = new GameObject("Sparks");
 sparks.AddComponent<ParticleSystem>();
 sparks.AddComponent<ParticleSystemRenderer>();
 sparks.AddComponent<ParticleProperties>();
+// The speaker and the particle system are parts of the crate.
+speaker.transform.parent = sparks.transform.parent = crate.transform;
 
 // A VR rig whose right controller points ahead and down at the floor.
 var controller = new GameObject("Right Controller");
@@ -73,5 +75,18 @@ Console.WriteLine($"after the touch-pad teleport: camera at {camera.transform.po
 
 var pointer = Singletons.DesktopScenePointerContext();
 Console.WriteLine($"selected: {string.Join(", ", pointer.Get<ControllerDataContainer>().Get<SelectionData>().Selected)}; open dialogs: {string.Join(", ", pointer.Get<OpenDialogs>().Keys)}");
+// The rows of the open groups, built as the menu's view builds them: each row's editor sets up its generator editor.
+foreach (var group in VelletraStart.Instance.PropertiesMenu.Groups)
+{
+    var rows = group.elementLists["Properties"].Select(element =>
+    {
+        var row = new GameObject("Row");
+        var generatorEditor = row.AddComponent<PropertyGeneratorEditor>();
+        var editor = row.AddComponent<PropertyRootEditor>();
+        element.ElementBuilt(row);
+        return $"{editor.Property.Identifier} in {generatorEditor.PropertyContext.AbsoluteId}";
+    });
+    Console.WriteLine($"group '{group.strings["PropertyName"].Value}': {string.Join(", ", rows)}");
+}
 UnityEngine.Object.Destroy(app);
 Console.WriteLine("host stopped");

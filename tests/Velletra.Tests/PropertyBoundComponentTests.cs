@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using Velletra;
 using Velletra.Base.Math;
@@ -8,6 +9,7 @@ using Velletra.Comm.Prop.ContainerContext;
 using Velletra.Comm.Prop.Gen;
 using Velletra.Comm.Prop.JournalInterop;
 using Velletra.Comm.Prop.ScalarProp;
+using Velletra.EngineConnector;
 using Velletra.EngineConnector.Objects;
 using Xunit;
 using Object = UnityEngine.Object;
@@ -326,5 +328,26 @@ public class PropertyBoundComponentTests : IDisposable
         Assert.Null(props.GetContext<AudioPlayableContainerContext>());
         Set(volume, 0.1);
         Assert.Equal(1f, source.volume);
+    }
+
+    [Fact]
+    public void TheStartGivesEachPartUnderAnObjectItsOwnContainerAndSelectingTheObjectShowsTheirGroups()
+    {
+        var crate = Create("Crate");
+        var (speaker, _) = AudioObject();
+        var (sparks, _) = ParticleObject();
+        speaker.transform.parent = sparks.transform.parent = crate.transform;
+        var app = Create("Velletra");
+        app.AddComponent<VelletraStart>();
+        app.SendMessage("Awake");
+        app.SendMessage("Start");
+        var root = ContainerOf(crate);
+        Assert.Equal(new[] { ContainerOf(speaker), ContainerOf(sparks) }, root.Children);
+        Assert.Equal(new[] { "Part Type", "Part Type" }, root.Children.Select(c => c.Properties.First(p => p.Key == "parttype").Value.BaseMeta.Value.Name));
+
+        Singletons.DesktopScenePointerContext().Get<ControllerDataContainer>().Get<SelectionData>().SelectObject(root.AbsoluteId);
+        var groups = VelletraStart.Instance.PropertiesMenu.Groups.Select(g => g.strings["PropertyName"].Value);
+        Assert.Contains("Audio - Theme", groups);
+        Assert.Contains("Particles - Sparks", groups);
     }
 }

@@ -134,12 +134,17 @@ public class VrMenuAndPropertyMenuTests : IDisposable
         return container;
     }
 
-    private List<string> Rows(PropertyMenuGroup group, string list) => group.elementLists[list].Select(element =>
+    /// <summary>A row as the menu's view builds it: the property's editor and its generator editor.</summary>
+    private PropertyRootEditor Row(IVelletraElement element)
     {
         var editor = Make("Row").AddComponent<PropertyRootEditor>();
+        editor.gameObject.AddComponent<PropertyGeneratorEditor>();
         element.ElementBuilt(editor.gameObject);
-        return editor.Property.Identifier + "<" + editor.PreviousProperty.Value?.Identifier;
-    }).ToList();
+        return editor;
+    }
+
+    private List<string> Rows(PropertyMenuGroup group, string list) =>
+        group.elementLists[list].Select(Row).Select(editor => editor.Property.Identifier + "<" + editor.PreviousProperty.Value?.Identifier).ToList();
 
     private PropertiesMenu Menu() => Make("Menu").AddComponent<PropertiesMenu>();
 
@@ -207,16 +212,20 @@ public class VrMenuAndPropertyMenuTests : IDisposable
     }
 
     [Fact]
-    public void GeneratorEditorStartsNotOverriddenAndShowsAdvancedOptionsByTheUserSetting()
+    public void ASelectedObjectsRowSetsUpItsGeneratorEditorNotOverriddenAndShowingAdvancedOptionsByTheUserSetting()
     {
-        var editor = Make("Editor").AddComponent<PropertyGeneratorEditor>();
+        StartWithController();
         var lamp = Container("Lamp");
-        editor.Setup(new GeneratorEditingModel(), changed => { }, 2, lamp);
+        lamp.DefineScalarProperty("range", 0, Meta("Lights"));
+        Singletons.DesktopScenePointerContext().Get<ControllerDataContainer>().Get<SelectionData>().SelectObject(lamp.AbsoluteId);
+        var lights = VelletraStart.Instance.PropertiesMenu.Groups.Single(g => g.strings["PropertyName"].Value == "Lights");
+        var editor = Row(lights.elementLists["Properties"].Single()).GetComponent<PropertyGeneratorEditor>();
         Assert.False(editor.bools["Overridden"].Value);
         Assert.False(editor.bools["ShowingAdvancedOptions"].Value);
         UserSettings.Instance.ShowAdvancedPropertyOptions.Value = true;
         Assert.True(editor.bools["ShowingAdvancedOptions"].Value);
-        Assert.Equal((2, lamp), (editor.Depth, editor.PropertyContext));
+        Assert.Equal((0, lamp), (editor.Depth, editor.PropertyContext));
+        Assert.NotNull(editor.Generator);
     }
 
     [Fact]

@@ -47,7 +47,8 @@ namespace Velletra.EngineConnector.Comm
         {
             var tracker = Singletons.SessionObjectTracker();
             var id = tracker.FindIdWithGameObject(gameObject);
-            if (id != null)
+            // An id found on a parent is the parent's: a part below it gets its own container.
+            if (id != null && !id.Equals(tracker.FindIdWithGameObject(gameObject.transform.parent?.gameObject)))
                 return session.SearchForContainer(id);
 
             var container = new PropertySetManager($"{PropertyId.SanitizePropertyPathName(gameObject.name)}-{++objectCount}", parent);

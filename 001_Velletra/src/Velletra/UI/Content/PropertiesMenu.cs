@@ -3,6 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Velletra.Base.Settings;
 using Velletra.Comm.Prop;
+using Velletra.Comm.Prop.Gen;
 using Velletra.EngineConnector;
 
 namespace Velletra.UI.Content
@@ -82,6 +83,7 @@ namespace Velletra.UI.Content
             Property = property;
             Menu = menu;
             PreviousProperty = previousProperty;
+            GetComponent<PropertyGeneratorEditor>().Setup(new GeneratorEditingModel(), changed => { }, 0, property.Container);
         }
     }
 }
