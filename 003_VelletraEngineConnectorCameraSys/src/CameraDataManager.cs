@@ -225,13 +225,16 @@ namespace Velletra.EngineConnector.CameraSystem
 
         public void ApplyToCamera(Camera c, Transform lookAt, Transform localPosition)
         {
+            // Third-person views shift eye and focus by Offset along the camera's own axes; the
+            // camera data keeps the unshifted eye.
+            Float3 offset = current.CamType is CameraType.ThirdPersonRPG or CameraType.ThirdPersonShooter ? current.Right * current.Offset.X + current.Up * current.Offset.Y + current.Forward * current.Offset.Z : Float3.Origin;
             // The look-at target is set even when the values are NaN; only the eye transform is
             // protected.
-            lookAt.position = current.FocusPoint.ToVec3();
+            lookAt.position = (current.FocusPoint + offset).ToVec3();
             if (!(float.IsNaN(current.FocusPoint.X) || float.IsNaN(current.FocusPoint.Y) || float.IsNaN(current.FocusPoint.Z)))//make sure all coordinates have a valid number; otherwise skip apply
             {
-                localPosition.position = current.EyePosition.ToVec3();
-                localPosition.LookAt(current.FocusPoint.ToVec3(), Vector3.up);
+                localPosition.position = (current.EyePosition + offset).ToVec3();
+                localPosition.LookAt((current.FocusPoint + offset).ToVec3(), Vector3.up);
             }
             else
             {

@@ -51,7 +51,7 @@ for (int frame = 1; frame <= 120; frame++)
     Time.deltaTime = frameTime;
     Time.time += frameTime;
     // The pointer rests on the crate: a click at frame 10, then Shift+W walks towards the wall.
-    Input.mousePosition = new Vector3(640, 105, 0);
+    Input.mousePosition = new Vector3(640, 200, 0);
     Input.SetKey(KeyCode.Mouse0, frame == 10);
     Input.SetKey(KeyCode.W, frame >= 20);
     Input.SetKey(KeyCode.LeftShift, frame >= 20);

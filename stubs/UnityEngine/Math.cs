@@ -53,7 +53,7 @@ namespace UnityEngine
         public override string ToString() => $"({x:F2}, {y:F2})";
     }
 
-    /// <summary>A rotation; the stand-in builds it from look directions only.</summary>
+    /// <summary>A rotation; the stand-in builds it from look directions or a turn about an axis.</summary>
     public struct Quaternion
     {
         public float x, y, z, w;
@@ -86,6 +86,13 @@ namespace UnityEngine
             }
             float t = (float)Math.Sqrt(1 + f.z - r.x - u.y) * 2;
             return new Quaternion((f.x + r.z) / t, (f.y + u.z) / t, 0.25f * t, (r.y - u.x) / t);
+        }
+
+        /// <summary>A turn of angle degrees about axis, clockwise when seen along the axis, as in Unity.</summary>
+        public static Quaternion AngleAxis(float angle, Vector3 axis)
+        {
+            Vector3 a = axis.normalized * (float)Math.Sin(angle * Math.PI / 360);
+            return new Quaternion(a.x, a.y, a.z, (float)Math.Cos(angle * Math.PI / 360));
         }
 
         public static Vector3 operator *(Quaternion q, Vector3 v)

@@ -66,7 +66,27 @@ namespace Velletra.Tests
             start.CameraManager.AddStrategy(new TeleportToPoint { PointToJumpTo = new Vector3(3, CameraData.DEFAULT_CAMERAHEIGHT, 4) });
             app.SendMessage("Update");
             Assert.Equal(3f, cam.transform.position.x, 3);
-            Assert.Equal(4f, cam.transform.position.z, 3);
+            Assert.Equal(4f - 1.5f, cam.transform.position.z, 3);
+        }
+
+        [Fact]
+        public void ShooterViewShowsTheEyeFromBehindAndPerspectiveFromIt()
+        {
+            var cam = new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
+            Floor(0);
+            var app = new GameObject("Velletra");
+            var start = app.AddComponent<VelletraStart>();
+            app.SendMessage("Awake");
+            app.SendMessage("Start");
+            Time.deltaTime = Dt;
+            app.SendMessage("Update");
+            CameraData c = start.CameraManager.Current;
+            Near(c.EyePosition - c.Forward * 1.5f, cam.transform.position.ToFloat3());
+            Near(c.Forward, cam.transform.forward.ToFloat3());
+
+            start.CameraManager.AddStrategy(new PerspectiveCameraViewStrategy());
+            app.SendMessage("Update");
+            Near(start.CameraManager.Current.EyePosition, cam.transform.position.ToFloat3());
         }
 
         [Fact]

@@ -80,7 +80,7 @@ public class DesktopInputTests : IDisposable
         app.AddComponent<VelletraStart>();
         app.SendMessage("Awake");
         app.SendMessage("Start");
-        Input.mousePosition = new Vector3(640, 105, 0);
+        Input.mousePosition = new Vector3(640, 200, 0);
         Frames(app, 1);
         return (app, crate);
     }
@@ -144,10 +144,10 @@ public class DesktopInputTests : IDisposable
         var before = VelletraStart.Instance.CameraManager.Current;
         Input.SetKey(KeyCode.Mouse0, true);
         Frames(app, 1);
-        Input.mousePosition = new Vector3(642, 105, 0);
+        Input.mousePosition = new Vector3(642, 200, 0);
         Frames(app, 1);
         Assert.Equal(before.AzimuthRadians, VelletraStart.Instance.CameraManager.Current.AzimuthRadians, 5);
-        Input.mousePosition = new Vector3(740, 125, 0);
+        Input.mousePosition = new Vector3(740, 220, 0);
         Frames(app, 1);
         Input.SetKey(KeyCode.Mouse0, false);
         Frames(app, 1);

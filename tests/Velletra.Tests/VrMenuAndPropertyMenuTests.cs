@@ -109,6 +109,18 @@ public class VrMenuAndPropertyMenuTests : IDisposable
     }
 
     [Fact]
+    public void AQueuedFixedRotateTurnsTheRigAboutTheUpAxis()
+    {
+        var app = StartWithController();
+        Transform rig = VelletraStart.Instance.RightController.transform.parent;
+        VelletraStart.Instance.CameraManager.AddStrategy(new FixedRotate { DegreesToTurn = 30 });
+        Frames(app, 1);
+        Assert.Equal(0.5f, rig.forward.x, 4);
+        Assert.Equal(0f, rig.forward.y, 4);
+        Assert.Equal(0.8660f, rig.forward.z, 4);
+    }
+
+    [Fact]
     public void InAClickedModeTheMoveRunsOnAfterReleaseUntilTheMenuChanges()
     {
         var app = StartWithController();

@@ -66,6 +66,9 @@ namespace Velletra
             controllerInput?.Update();
             CameraManager.UpdateCamera(Time.deltaTime);
             CameraManager.ApplyToCamera(SceneCamera, cameraFocus, SceneCamera.transform);
+            Transform cameraRig = Singletons.CameraRigTransform();
+            if (cameraRig != null)
+                cameraRig.rotation = Quaternion.AngleAxis(((SpatialCameraData)CameraManager.Current).CameraRigRotation, Vector3.up);
         }
 
         void OnDestroy()
