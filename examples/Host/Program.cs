@@ -24,6 +24,11 @@ var wall = new GameObject("Wall") { layer = 19 };
 wall.transform.position = new Vector3(0, 1.5f, 5);
 wall.AddComponent<BoxCollider>().size = new Vector3(10, 3, 0.2f);
 wall.AddComponent<SolidSurface>();
+// A barrier before the wall, high enough to meet the avatar's base collider: walking into it starts a vault.
+var barrier = new GameObject("Barrier");
+barrier.transform.position = new Vector3(0, 1, 4);
+barrier.AddComponent<BoxCollider>().size = new Vector3(10, 2, 0.2f);
+barrier.AddComponent<Holo.Avatar.Obstacle>();
 var speaker = new GameObject("Speaker");
 speaker.AddComponent<AudioSource>().clip = AudioClip.Create("Theme", 44100 * 30, 2, 44100, false);
 speaker.AddComponent<AudioPlaybackProperties>();
@@ -45,6 +50,8 @@ app.SendMessage("Start");
 var speakerProperties = Singletons.SessionController().Properties.SearchForContainer(Singletons.SessionObjectTracker().FindIdWithGameObject(speaker));
 Console.WriteLine($"speaker: volume property {speakerProperties.GetScalarProperty("audioVolume").Current.Value.Value}, playing {speaker.GetComponent<AudioSource>().isPlaying}; sparks material {sparks.GetComponent<Renderer>().sharedMaterial.name}");
 
+var avatar = VelletraStart.Instance.Avatar;
+
 const float frameTime = 1 / 60f;
 for (int frame = 1; frame <= 120; frame++)
 {
@@ -56,9 +63,12 @@ for (int frame = 1; frame <= 120; frame++)
     Input.SetKey(KeyCode.W, frame >= 20);
     Input.SetKey(KeyCode.LeftShift, frame >= 20);
     app.SendMessage("Update");
+    avatar.gameObject.SendMessage("Update");
     if (frame % 30 == 0)
         Console.WriteLine($"frame {frame}: camera at {camera.transform.position}, looking {camera.transform.forward}, fov {camera.fieldOfView:F0}, orthographic {camera.orthographic}");
 }
+
+Console.WriteLine($"avatar after walking into the barrier: movement {avatar.MovementType}, base collider enabled {avatar.baseColl.enabled}");
 
 // The touch pad pressed at its top and released: the teleport menu moves the camera where the beam meets the floor.
 var touchPad = InputDevices.GetDeviceAtXRNode(XRNode.RightHand);

@@ -117,6 +117,7 @@ namespace UnityEngine
         public Vector3 ClosestPoint(Vector3 point) => Vector3.Min(Vector3.Max(point, min), max);
         public float SqrDistance(Vector3 point) => (ClosestPoint(point) - point).sqrMagnitude;
         public bool Contains(Vector3 point) => ClosestPoint(point).Equals(point);
+        public bool Intersects(Bounds b) => min.x <= b.max.x && max.x >= b.min.x && min.y <= b.max.y && max.y >= b.min.y && min.z <= b.max.z && max.z >= b.min.z;
     }
 
     public struct Ray

@@ -40,6 +40,9 @@ namespace UnityEngine
             return hits.ToArray();
         }
 
+        public static Collider[] OverlapBox(Vector3 center, Vector3 halfExtents) =>
+            CollidersIn(-1).Where(c => c.bounds.Intersects(new Bounds(center, halfExtents * 2))).ToArray();
+
         /// <summary>Slab test of the ray against the box grown by the radius on every side.</summary>
         internal static bool SweepSphere(Bounds b, Vector3 origin, Vector3 dir, float radius, float maxDistance, out RaycastHit hit)
         {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Holo.Avatar;
 using UnityEngine;
 using Velletra;
 using Velletra.Base.Math;
@@ -94,6 +95,7 @@ public class DesktopInputTests : IDisposable
             Time.deltaTime = 0.01f;
             Time.time += 0.01f;
             app.SendMessage("Update");
+            VelletraStart.Instance.Avatar.gameObject.SendMessage("Update");
         }
         foreach (var key in held)
             Input.SetKey(key, false);
@@ -170,6 +172,22 @@ public class DesktopInputTests : IDisposable
         Assert.Equal(z0 + 0.2f + 3 * 0.2f, manager.Current.EyePosition.Z, 3);
         Assert.Equal(0, manager.Current.EyePosition.X, 4);
         Assert.Equal(CameraData.DEFAULT_CAMERAHEIGHT, manager.Current.EyePosition.Y, 3);
+    }
+
+    [Theory]
+    [InlineData(true)]
+    [InlineData(false)]
+    public void WalkingIntoAnObstacleEntersTheVaultAndThroughAPlainBoxDoesNot(bool obstacle)
+    {
+        var (app, _) = StartProgram();
+        var barrier = Box("Barrier", new Vector3(0, 1, 0.8f), new Vector3(4, 2, 0.2f));
+        if (obstacle)
+            barrier.AddComponent<Obstacle>();
+        Frames(app, 30, KeyCode.W);
+        var avatar = VelletraStart.Instance.Avatar;
+        Assert.Equal(obstacle, avatar.CurrentState is VaultState);
+        Assert.Equal(!obstacle, avatar.baseColl.enabled);
+        Assert.Equal(obstacle ? States.vault : null, avatar.MovementType);
     }
 
     [Fact]

@@ -1,3 +1,4 @@
+using Holo.Avatar;
 using UnityEngine;
 using UnityEngine.XR;
 using Velletra.EngineConnector;
@@ -19,6 +20,8 @@ namespace Velletra
         /// <summary>The VR controller with the touch pad, below the camera rig; none on the desktop.</summary>
         public GameObject RightController;
         public PropertiesMenu PropertiesMenu { get; private set; }
+        /// <summary>The player's avatar; its base collider, as wide as the walk's capsule, follows the eye. The engine updates it.</summary>
+        public AvatarController Avatar { get; private set; }
         private ControllerInputDispatcher controllerInput;
         private Transform cameraFocus;
         private DesktopInputDispatcher desktopInput;
@@ -58,6 +61,9 @@ namespace Velletra
             CameraData view = CameraData.ThirdPersonShooter;
             CameraManager.AddStrategy(new ThirdPersonShooterCameraViewStrategy { InclineRadians = view.InclineRadians, Offset = view.Offset });
             propertyBoundComponents = Singletons.SessionController().CreateObjectController.SetUpPropertyBoundComponents();
+            Avatar = new GameObject("Avatar").AddComponent<AvatarController>();
+            Avatar.baseColl = Avatar.gameObject.AddComponent<BoxCollider>();
+            ((BoxCollider)Avatar.baseColl).size = Vector3.one * 0.6f;
         }
 
         void Update()
@@ -66,11 +72,14 @@ namespace Velletra
             controllerInput?.Update();
             CameraManager.UpdateCamera(Time.deltaTime);
             CameraManager.ApplyToCamera(SceneCamera, cameraFocus, SceneCamera.transform);
+            Avatar.transform.position = CameraManager.Current.EyePosition.ToVec3();
         }
 
         void OnDestroy()
         {
             propertyBoundComponents?.ForEach(component => component.Shutdown());
+            if (Avatar != null)
+                Destroy(Avatar.gameObject);
             if (Instance == this)
                 Instance = null;
         }

@@ -1,10 +1,11 @@
+using System.Linq;
 using UnityEngine;
 
 namespace Holo.Avatar
 {
     /// <summary>
     /// An avatar: its base collider, the movement type it is in (none until a state picks one) and
-    /// the state it runs, which it updates every frame.
+    /// the state it runs, which it updates every frame. Its base collider meeting an Obstacle starts a vault.
     /// </summary>
     public class AvatarController : MonoBehaviour
     {
@@ -29,6 +30,8 @@ namespace Holo.Avatar
 
         private void Update()
         {
+            if (!(CurrentState is VaultState) && Physics.OverlapBox(baseColl.bounds.center, baseColl.bounds.extents).Any(c => c.GetComponent<Obstacle>() != null))
+                ChangeState(new VaultState());
             CurrentState?.UpdateState();
         }
     }
