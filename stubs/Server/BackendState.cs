@@ -27,6 +27,7 @@ namespace Server
         public string MfaMethod;
         public bool MfaSetupRequired;
         public string PendingMfaCode;
+        public HashSet<string> Roles = new HashSet<string>();
     }
 
     public class Role

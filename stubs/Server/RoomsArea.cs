@@ -19,6 +19,7 @@ namespace Server
         public string Kind;
         public string Identity;
         public string Inviter;
+        public string Role;
     }
 
     public class RoomRecord
@@ -174,7 +175,7 @@ namespace Server
         static void CopyMetadata(RoomRecord from, RoomRecord to)
         {
             to.Voip = from.Voip;
-            to.Members = from.Members.Select(m => new RoomMember { Kind = m.Kind, Identity = m.Identity, Inviter = m.Inviter }).ToList();
+            to.Members = from.Members.Select(m => new RoomMember { Kind = m.Kind, Identity = m.Identity, Inviter = m.Inviter, Role = m.Role }).ToList();
         }
 
         static void AddMembers(RoomRecord room, string kind, Person[] people, Func<Person, string> identity)

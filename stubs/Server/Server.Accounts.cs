@@ -1,6 +1,6 @@
 // Stand-in for the backend's account endpoints: sign-up, the logins (password with MFA, API key, device code,
 // SSO token, guest by join code or instant link), profiles and pictures, user metadata, the user directory,
-// roles and personal API keys.
+// the caller's roles and personal API keys.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -279,11 +279,12 @@ namespace Server
 
             api.MapGet("/roles", (HttpContext ctx) =>
             {
-                if (s.Caller(ctx) == null)
+                var a = s.Caller(ctx);
+                if (a == null)
                     return Unauthorized;
                 lock (s.Lock)
                 {
-                    var roles = s.Roles.Select(r => new { id = r.Id, name = r.Name, description = r.Description, applications = r.Applications, policies = r.Policies, level = r.Level, enabled = r.Enabled }).ToArray();
+                    var roles = s.Roles.Where(r => a.Roles.Contains(r.Id)).Select(r => new { id = r.Id, name = r.Name, description = r.Description, applications = r.Applications, policies = r.Policies, level = r.Level, enabled = r.Enabled }).ToArray();
                     return Results.Json(new { roles, total = roles.Length, page = 1, pages = 1 });
                 }
             });

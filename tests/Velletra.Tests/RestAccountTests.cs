@@ -232,13 +232,85 @@ namespace Velletra.Tests
         [Fact]
         public async Task RolesAreListed()
         {
-            backend.State.AddRole(new Role { Name = "Editors", Applications = new[] { RoleRest.RoleApplication_RoomMembers }, Level = 2 });
-            var (client, _) = await SignedIn();
+            var role = new Role { Name = "Editors", Applications = new[] { RoleRest.RoleApplication_RoomMembers }, Level = 2 };
+            backend.State.AddRole(role);
+            var (client, email) = await SignedIn();
+            lock (backend.State.Lock)
+                backend.State.FindByEmail(email).Roles.Add(role.Id);
             var roles = await client.GetRolesAsync();
             var editors = Assert.Single(roles.roles, r => r.name == "Editors");
             Assert.Equal(new[] { "room-members" }, editors.applications);
             Assert.Equal((2, true), (editors.level, editors.enabled));
             Assert.Equal(roles.roles.Length, roles.total);
+        }
+
+        [Fact]
+        public async Task UpdateRolesAddsAndRemovesTheUsersRolesButNoUnknownOne()
+        {
+            Role viewers = new Role { Name = "Viewers" }, admins = new Role { Name = "Admins" };
+            backend.State.AddRole(viewers);
+            backend.State.AddRole(admins);
+            var (client, _) = await SignedIn();
+            var id = Guid.Parse((await client.GetUserProfileAsync()).id);
+
+            Assert.True((await client.UpdateRoles(id, new List<string> { viewers.Id, admins.Id }, new List<string>())).succeeded);
+            Assert.True((await client.UpdateRoles(id, new List<string>(), new List<string> { admins.Id })).succeeded);
+            Assert.Equal(new[] { "Viewers" }, (await client.GetRolesAsync()).roles.Select(r => r.name));
+
+            var unknown = await client.UpdateRoles(id, new List<string> { "no-such-role" }, new List<string>());
+            Assert.Equal((404, "RoleNotFound"), (unknown.errorInfo.status, unknown.errorInfo.code));
+        }
+
+        [Fact]
+        public async Task LogoutRefusesTheTokenAfterwards()
+        {
+            var (client, _) = await SignedIn();
+            Assert.True((await client.Logout()).succeeded);
+
+            Assert.Equal(401, (await Assert.ThrowsAsync<ErrorInfo>(() => client.GetUserProfileAsync())).status);
+            Assert.Equal(401, (await client.Logout()).errorInfo.status);
+        }
+
+        [Fact]
+        public async Task AccountChangesNeedThePasswordAndShowOnTheProfileAndANewAvatarGivesAWorkingToken()
+        {
+            var (client, _) = await SignedIn("pw-9");
+            string email = Guid.NewGuid().ToString("N") + "@example.com";
+            var wrong = await client.ChangeEmail(email, "nope");
+            Assert.Equal((403, "WrongPassword"), (wrong.errorInfo.status, wrong.errorInfo.code));
+
+            Assert.True((await client.ChangeEmail(email, "pw-9")).succeeded);
+            Assert.True((await client.ChangeUsername("Annie", "pw-9")).succeeded);
+            var profile = await client.GetUserProfileAsync();
+            Assert.Equal((email, "Annie"), (profile.email, profile.screenName));
+
+            var token = await client.ChangeAvatar(AvatarChangeArgs.GetAvatarChangeArgsForReadyPlayerMe());
+            Assert.Equal(profile.id, (await WithToken(token.Value).GetUserProfileAsync()).id);
+        }
+
+        [Fact]
+        public async Task InvitesLetUsersGuestsAndMembersIntoTheRoomButNotByAnUnknownJoinCode()
+        {
+            var (client, email) = await SignedIn();
+            string userId = backend.State.FindByEmail(email).Id, code = Guid.NewGuid().ToString("N");
+            var room = backend.State.NewRoom("Hall", userId);
+            var roomId = Guid.Parse(room.Id);
+            backend.State.AddJoinCode(code, room.Id);
+
+            var link = await client.GetInviteLinkToken(Guid.Parse(userId), roomId);
+            Assert.Equal(roomId, (await client.ValidateInviteToken(link.Value.token)).Value.roomId);
+
+            Assert.Equal(roomId, (await client.InviteUsersToJoinCode(new List<string> { "bo" }, code)).Value.roomId);
+            Assert.Equal(roomId, (await client.InviteGuestsToJoinCode(new List<string> { "Cy" }, code)).Value.roomId);
+            var users = new Dictionary<string, List<string>> { ["di"] = new List<string> { "editor" }, ["ed"] = new List<string> { "editor", "viewer" } };
+            Assert.Equal(room.Id, (await client.InviteUsersToRoom(users, roomId)).Value._id);
+            var members = new Dictionary<string, List<MemberForInvite>> { [userId] = new List<MemberForInvite> { new MemberForInvite { roomRole = "viewer" } } };
+            Assert.Equal(room.Id, (await client.InviteMembersToRoom(members, roomId)).Value._id);
+            Assert.Equal(new[] { "owner:" + userId + ":", "user:bo:", "guest:Cy:", "user:di:editor", "user:ed:", "member:" + userId + ":viewer" },
+                room.Members.Select(m => $"{m.Kind}:{m.Identity}:{m.Role}"));
+
+            var unknown = await client.InviteUsersToJoinCode(new List<string> { "bo" }, "no such code");
+            Assert.Equal((404, "JoinCodeNotFound"), (unknown.errorInfo.status, unknown.errorInfo.code));
         }
 
         [Fact]

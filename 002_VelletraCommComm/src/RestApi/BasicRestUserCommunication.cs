@@ -5,7 +5,9 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using System.Threading.Tasks;
+using Velletra.Comm.Common;
 using static Velletra.Comm.Comm.RestApi.RestQueryCommon;
 
 namespace Velletra.Comm.Comm.RestApi
@@ -15,16 +17,22 @@ namespace Velletra.Comm.Comm.RestApi
 
 	// Basically a REST 'client' that does JSON
 
-	public class RestUserCommunication
+	public partial class RestUserCommunication
 	{
 		private readonly RestApiEndpoint e;
 		private readonly INetworkRequestImplementation nri;
 
+		// The relative-path client of the calls in the RestUserCommunication.*.cs parts.
+		protected RestClient Client { get; }
+		protected CancellationToken Ct { get; }
+
 		public RestUserCommunication(RestApiEndpoint endpoint) : this(endpoint, new FrameworkNetworkRequestImplementation()) { }
-		public RestUserCommunication(RestApiEndpoint endpoint, INetworkRequestImplementation nri)
+		public RestUserCommunication(RestApiEndpoint endpoint, INetworkRequestImplementation nri, CancellationToken ct = default)
 		{
 			e = endpoint;
 			this.nri = nri;
+			Client = new RestClient(endpoint, nri);
+			Ct = ct;
 		}
 
 		public class SignupRequest

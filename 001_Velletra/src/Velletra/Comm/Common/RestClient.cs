@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Net.Http;
+using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using Velletra.Comm.Comm.RestApi;
@@ -35,6 +37,36 @@ namespace Velletra.Comm.Common
 
         public Task<Oper<TResp>> Post<TReq, TResp>(string path, TReq body, CancellationToken ct = default) where TReq : class =>
             Run<TResp>(ct, () => RestQueryCommon.DoJsonPost<TReq, string>(network, endpoint, ApiPath(path), body));
+
+        public Task<Oper<TResp>> Post<TResp>(string path, MemoryStream content, CancellationToken ct = default) =>
+            Run<TResp>(ct, () => RestQueryCommon.DoJsonPost<MemoryStream, string>(network, endpoint, ApiPath(path), content));
+
+        /// <summary>
+        /// A raw body holding the text as form data, for Post.
+        /// </summary>
+        public MemoryStream RequestContentFromString(string text)
+        {
+            var content = new TypedMemoryStream { ContentType = "application/x-www-form-urlencoded" };
+            content.Write(Encoding.UTF8.GetBytes(text));
+            content.Position = 0;
+            return content;
+        }
+
+        public Task<Oper<TResp>> Get<TQuery, TResp>(string path, TQuery query, CancellationToken ct = default) where TQuery : IToQueryString =>
+            Run<TResp>(ct, () => RestQueryCommon.DoJsonGet<string>(network, endpoint, ApiPath(path) + (query.ToQueryString() is { Length: > 0 } q ? "?" + q : "")));
+
+        public Task<Oper<TResp>> Patch<TReq, TResp>(string path, TReq body, CancellationToken ct = default) =>
+            Run<TResp>(ct, () => RestQueryCommon.DoJsonPatch<TReq, string>(network, endpoint, ApiPath(path), body));
+
+        /// <summary>
+        /// The reply body is not read: the value is the default.
+        /// </summary>
+        public Task<Oper<TResp>> Put<TReq, TResp>(string path, TReq body, CancellationToken ct = default) =>
+            Run<TResp>(ct, async () =>
+            {
+                await RestQueryCommon.DoJsonPut(network, endpoint, ApiPath(path), body);
+                return null;
+            });
 
         public async Task<Oper<TResp>> PostMultipart<TReq, TResp>(string path, TReq body, CancellationToken ct) where TReq : IMultipartRequest
         {

@@ -26,6 +26,59 @@ namespace Velletra.Comm.Comm.RestApi
     }
 
     /// <summary>
+    /// The answer of a call that gives nothing back.
+    /// </summary>
+    public class NilResult
+    {
+    }
+
+    /// <summary>
+    /// An invite link's token, as ValidateInviteToken takes it back.
+    /// </summary>
+    public class InviteLinkToken
+    {
+        public System.Guid token;
+    }
+
+    /// <summary>
+    /// What an invite link token lets its holder into.
+    /// </summary>
+    public class RedeemConfiguration
+    {
+        public System.Guid? roomId;
+    }
+
+    public class MemberForInvite
+    {
+        public string roomRole;
+    }
+
+    /// <summary>
+    /// The avatar a user picks: its path or object, where it comes from and its serialized data.
+    /// </summary>
+    public class AvatarSelectionRestSource
+    {
+        public string path;
+        public System.Guid? objectId;
+        public AvatarSelectionRestSourceEnum source;
+        public string data;
+
+        public AvatarSelectionRestSource(string path, System.Guid? objectId, AvatarSelectionRestSourceEnum source, string data)
+        {
+            this.path = path;
+            this.objectId = objectId;
+            this.source = source;
+            this.data = data;
+        }
+    }
+
+    public class ChangeUserNameRestObj
+    {
+        public string password;
+        public string username;
+    }
+
+    /// <summary>
     /// Where an avatar body comes from; each value has its id field in AvatarSelectionDataRest.
     /// </summary>
     public enum AvatarSelectionRestSourceEnum

@@ -1,0 +1,22 @@
+using System.Threading.Tasks;
+using Velletra.Comm.Common;
+
+namespace Velletra.Comm.Comm.RestApi
+{
+    partial class RestUserCommunication
+    {
+        public async Task<Result> Logout()
+        {
+            var err = await Client.Get<NilQueryString, NilResult>($"user/logout", new NilQueryString());
+
+            if(err.Ok(out var error))
+            {
+                return Result.Success();
+            }
+            else
+            {
+                return Result.PassError(error);
+            }
+        }
+    }
+}
