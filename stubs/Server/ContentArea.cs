@@ -1,8 +1,9 @@
 // Stand-in for the backend's room content endpoints: a room's objects listed (v1 whole; v2 filtered by type with
 // "image/*" wildcards, name substring and date range, sorted, and paged by limit with a next-page cursor), uploaded
 // as multipart forms (a new object, one placed in the room, or another asset of an object), imported, instantiated
-// by name, their metadata (bounds read from an OBJ file's vertices), downloaded and deleted. The v2 epoch filter is
-// not kept: objects have no epochs here.
+// by name, their metadata (bounds read from an OBJ file's vertices), downloaded, deleted, their properties updated
+// (a JSON array of key and value) and queried (a JSON object whose members must equal the object's id, roomId, name or
+// contentType). The v2 epoch filter is not kept: objects have no epochs here.
 using System;
 using System.Buffers.Text;
 using System.Collections.Generic;
@@ -11,6 +12,7 @@ using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
+using System.Text.Json;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
@@ -43,6 +45,7 @@ namespace Server
         public DateTime ModifiedAt = DateTime.UtcNow;
         public float[] Bounds = new float[6];
         public List<StoredAsset> Assets = new List<StoredAsset>();
+        public Dictionary<string, string> Properties = new Dictionary<string, string>();
 
         public StoredObject CopyTo(string roomId) => new StoredObject
         {
@@ -74,6 +77,12 @@ namespace Server
     {
         record ImportBody(string objectName, string importPath, Guid? roomId);
         record InstantiateBody(string roomId, string canonicalName);
+        record PropertyBody(string key, string value);
+
+        static readonly Dictionary<string, Func<StoredObject, string>> QueryFields = new Dictionary<string, Func<StoredObject, string>>
+        {
+            ["id"] = o => o.Id, ["roomId"] = o => o.RoomId, ["name"] = o => o.Name, ["contentType"] = o => o.ContentType
+        };
 
         static readonly IResult NoRoom = Error(404, "RoomNotFound", "The room does not exist.");
 
@@ -181,6 +190,48 @@ namespace Server
                     return s.Objects.RemoveAll(o => o.RoomId == roomId && o.Id == objectId) == 0
                         ? Error(404, "ObjectNotFound", $"No object {objectId} in room {roomId}.")
                         : Results.NoContent();
+            });
+
+            api.MapPatch("/object/room/{roomId}/{objectId}", async (HttpContext ctx, string roomId, string objectId) =>
+            {
+                var b = await RoomsArea.ReadBody<PropertyBody[]>(ctx);
+                if (s.Caller(ctx) == null)
+                    return Unauthorized;
+                if (b == null || b.Any(p => string.IsNullOrEmpty(p?.key)))
+                    return Error(400, "ValidationError", "The update needs an array of properties, each with its key.");
+                lock (s.Lock)
+                {
+                    var o = s.ObjectsOf(roomId).FirstOrDefault(x => x.Id == objectId);
+                    if (o == null)
+                        return Error(404, "ObjectNotFound", $"No object {objectId} in room {roomId}.");
+                    foreach (var p in b)
+                        o.Properties[p.key] = p.value;
+                    o.ModifiedAt = DateTime.UtcNow;
+                    return Results.NoContent();
+                }
+            });
+
+            api.MapPost("/query", async (HttpContext ctx) =>
+            {
+                if (s.Caller(ctx) == null)
+                    return Unauthorized;
+                var filters = new List<(Func<StoredObject, string> field, string value)>();
+                try
+                {
+                    using var query = await JsonDocument.ParseAsync(ctx.Request.Body);
+                    foreach (var m in query.RootElement.EnumerateObject())
+                        filters.Add(m.Value.ValueKind == JsonValueKind.String && QueryFields.TryGetValue(m.Name, out var field)
+                            ? (field, m.Value.GetString()) : throw new JsonException($"'{m.Name}' is no string filter on an object's field."));
+                }
+                catch (Exception e) when (e is JsonException || e is InvalidOperationException)
+                {
+                    return Error(400, "MalformedQuery", e.Message);
+                }
+                lock (s.Lock)
+                {
+                    var found = s.Objects.Where(o => filters.All(f => f.field(o) == f.value)).Select(o => new { id = o.Id, roomId = o.RoomId, name = o.Name, contentType = o.ContentType }).ToList();
+                    return Results.Json(new { Data = found, ServerSideMatchCount = found.Count, PageSize = found.Count });
+                }
             });
 
             api.MapGet("/object/{objectId}/asset/{assetId}", (string objectId, string assetId) =>

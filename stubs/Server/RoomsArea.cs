@@ -19,6 +19,8 @@ namespace Server
         public string Kind;
         public string Identity;
         public string Inviter;
+        public string[] Roles = Array.Empty<string>();
+        public Dictionary<string, string> Metadata = new Dictionary<string, string>();
     }
 
     public class RoomRecord

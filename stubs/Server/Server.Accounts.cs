@@ -367,6 +367,7 @@ namespace Server
             var guest = new Account { Guest = true, Email = b.email, ScreenName = screenName };
             s.Accounts[guest.Id] = guest;
             string token = s.IssueToken(guest.Id, GuestLifetime);
+            s.TokenRooms[token] = roomId;
             return Results.Json(new
             {
                 room = new { id = roomId, name = s.RoomNames[roomId] }, id = Guid.NewGuid().ToString("D"), domain = Domain(ctx), token,

@@ -98,6 +98,45 @@ namespace Velletra.Tests
         }
 
         [Fact]
+        public async Task RoomSessionJoinsByCodeKeepsRolesMetadataAndThumbnailAndOnlyTheOwnerRemovesAMember()
+        {
+            string ownerToken = SignedIn(out string owner).AuthorizationToken, memberToken = SignedIn(out string member).AuthorizationToken;
+            var room = State.NewRoom("Session room", owner);
+            room.Members.Add(new RoomMember { Kind = "member", Identity = member });
+            string code = Guid.NewGuid().ToString("N");
+            State.AddJoinCode(code, room.Id);
+            State.SetJoinConfig(room.Id, "{\"id\":\"cfg-1\",\"guestOptions\":{\"allowAnonymousGuestJoins\":true},\"instanceOptions\":{\"maxPeeredClients\":8}}");
+            var session = new RestRoomCommunication($"{backend.Address}/api/room/{room.Id}");
+
+            var joined = await session.JoinRoomByCode(new RestRoomCommunication.JoinCodeData { code = code });
+            Assert.Equal((room.Id, "Session room", "guest"), (joined.data.room.roomId, joined.data.room.roomName, room.Members.Last().Kind));
+            var unknownCode = await session.JoinRoomByCode(new RestRoomCommunication.JoinCodeData { code = "NOPE" });
+            Assert.Equal((false, 404), (unknownCode.success, unknownCode.error.status));
+
+            var guest = await new RestUserCommunication(new RestApiEndpoint(backend.Address)).PostGuestAccountLoginAsync(code, new GuestLoginRequest { screenName = "Gus" });
+            Assert.Equal(Guid.Parse(room.Id), (await session.GetRoomId(guest.token)).roomId);
+            var config = (await session.GetJoinConfig(ownerToken)).data;
+            Assert.Equal(("cfg-1", true, 8), (config.id, config.guestOptions.allowAnonymousGuestJoins, config.instanceOptions.maxPeeredClients));
+
+            var roles = new RestRoomCommunication.UpdateMemberRolesRequest { MemberPermissions = new[] { new IndividualMemberRolePermissions { userId = Guid.Parse(member), roles = new[] { "presenter" } } } };
+            Assert.True((await session.UpdateMemberRoles(ownerToken, roles)).success);
+            Assert.True((await session.UpdateRoomMemberMetadata(ownerToken, new RestRoomCommunication.UpdateRoomMemberMetadataRequest { userId = Guid.Parse(member), updatePatch = new[] { "seat=3" } })).success);
+            var m = room.Members.Single(x => x.Identity == member);
+            Assert.Equal(new[] { "presenter" }, m.Roles);
+            Assert.Equal("3", m.Metadata["seat"]);
+            byte[] png = { 137, 80, 78, 71 };
+            Assert.True((await session.SendThumbnailData(ownerToken, Convert.ToBase64String(png), "asset-1")).success);
+            var thumbnail = State.StoredFiles[State.RoomThumbnails[room.Id].Split('/')[^2]];
+            Assert.Equal(png, thumbnail.data);
+            Assert.Equal("asset-1", thumbnail.name);
+
+            var byMember = await session.RemoveUserFromRoom(memberToken, new RestRoomCommunication.RemoveUserFromRoomRequest { userIds = new[] { Guid.Parse(owner) } });
+            Assert.Equal((false, 403), (byMember.success, byMember.error.status));
+            Assert.True((await session.RemoveUserFromRoom(ownerToken, new RestRoomCommunication.RemoveUserFromRoomRequest { userIds = new[] { Guid.Parse(member) } })).success);
+            Assert.DoesNotContain(room.Members, x => x.Identity == member);
+        }
+
+        [Fact]
         public async Task CopiesTakeStateAndMetadataAsAskedAndRestoreBringsBackTheTemplate()
         {
             var rooms = new RestRoomCommunication(SignedIn(out string owner));
@@ -221,6 +260,34 @@ namespace Velletra.Tests
             Assert.Equal(404, unknown.errorInfo.status);
             Assert.False(unnamed.succeeded);
             Assert.Equal(2, ObjectsOf(roomId).Length);
+        }
+
+        [Fact]
+        public async Task ObjectUpdateSetsTheObjectsPropertiesAndAnUnknownObjectIsRefused()
+        {
+            string token = SignedIn(out _).AuthorizationToken;
+            string roomId = State.AddRoom("Props");
+            var lamp = Seed(roomId, "lamp", "model/obj", DateTime.UtcNow);
+            var update = new RestContentCommunication.UpdateObjectMemberRequestJson { Properties = new[] { new InstanceProperty { Key = "colour", Value = "red" } } };
+
+            var updated = await new RestContentCommunication($"{backend.Address}/api/object/room/{roomId}/{lamp.Id}").UpdateObject(token, update);
+            var unknown = await new RestContentCommunication($"{backend.Address}/api/object/room/{roomId}/{Guid.NewGuid()}").UpdateObject(token, update);
+
+            Assert.True(updated.success);
+            Assert.Equal("red", ObjectsOf(roomId).Single().Properties["colour"]);
+            Assert.Equal((false, 404), (unknown.success, unknown.error.status));
+        }
+
+        [Fact]
+        public async Task QueryIsAnsweredFromTheObjectsAndAMalformedOneIsRefused()
+        {
+            string token = SignedIn(out _).AuthorizationToken;
+            string roomId = State.AddRoom("Queried");
+            Seed(roomId, "globe", "model/obj", DateTime.UtcNow);
+            Velletra.Base.RestUtils.baseUrl = backend.Address;
+
+            Assert.True(await QueryRequest.SendQueryRequest(new Velletra.Base.RestUtils.VelletraTask(), token, $"{{\"roomId\":\"{roomId}\",\"name\":\"globe\"}}"));
+            Assert.False(await QueryRequest.SendQueryRequest(new Velletra.Base.RestUtils.VelletraTask(), token, "{\"name\":"));
         }
 
         [Fact]

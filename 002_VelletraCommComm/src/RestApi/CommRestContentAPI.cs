@@ -72,6 +72,7 @@ namespace Velletra.Comm.Comm.RestApi
             public readonly string objectId;
             public readonly string roomId;
             public readonly JsonElement updatePatch;
+            public InstanceProperty[] Properties;
         }
 
         public sealed class PatchObjectMetadataRequest

@@ -17,33 +17,6 @@ namespace Velletra.Comm.Comm.RestApi
             public InstanceProperty[] Properties { get; set; }
         }
 
-        public readonly string url;
-
-        public RestContentCommunication(string url)
-        {
-            this.url = url;
-        }
-
-        public async Task<ErrorInfo> UpdateObject(string jwt, UpdateObjectMemberRequestJson req)
-        {
-            try
-            {
-                // Only the Properties array is sent, so the request body is a bare JSON array
-                // rather than an object with a Properties member.
-                var response = await RestUtils.SendRequest<ErrorInfo>(jwt, req.Properties, url, DataMarshalType.Json, HTTPMethodType.PATCH, null);
-
-                return response;
-            }
-            catch (FormatException e)
-            {
-                VelletraLogger.LogError(e.ToString());
-            }
-
-            // Reached only after a FormatException was caught and logged. Any other exception
-            // propagates to the caller.
-            return ErrorInfoStatics.Exceptions.EmptyResponseFromServer;
-        }
-
         public async Task<ErrorInfo> InstantiateObject(string jwt, ObjectInstantiationRequest req)
         {
             try

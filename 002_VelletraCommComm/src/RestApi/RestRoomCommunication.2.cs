@@ -265,40 +265,6 @@ namespace Velletra.Comm.Comm.RestApi
             }
         }
 
-        public readonly string url;
-
-        public RestRoomCommunication(string url)
-        {
-            this.url = url;
-        }
-
-        /// <summary>
-        /// Gets the room ID associated with the current JWT
-        /// </summary>
-        /// <param name="jwt"></param>
-        /// <returns></returns>
-        public async Task<RoomIdResp?> GetRoomId(string jwt)
-        {
-            try
-            {
-                var response = await RestUtils.SendRequest<RoomIdResp>(jwt, new NilQueryString(), $"{url}/roomid", DataMarshalType.Json, HTTPMethodType.GET, null);
-
-                if (response.success)
-                    return response;
-                else
-                    VelletraLogger.LogError($"Error getting room ID: {response}");
-            }
-            catch (FormatException e)
-            {
-                VelletraLogger.LogError("Error getting room ID: " + e.ToString());
-            }
-
-            // Unlike most calls here, failure returns null rather than an error result. Null
-            // covers both an unsuccessful response and a caught FormatException, so callers must
-            // check for it.
-            return null;
-        }
-
         /// <summary>
         /// Sends room invitations to the given invitees
         /// </summary>
@@ -354,40 +320,9 @@ namespace Velletra.Comm.Comm.RestApi
             return ErrorInfoStatics.Exceptions.EmptyResponseFromServer;
         }
 
-        public async Task<ServerResult<JoinCodeResponseData>> JoinRoomByCode(JoinCodeData code)
-        {
-            try
-            {
-                // Sent without a JWT.
-                var result = await RestUtils.SendRequest<JoinCodeResponseData>(null, code, $"{url}/joinroombycode", DataMarshalType.Json);
-
-                return result;
-            }
-            catch (FormatException e)
-            {
-                VelletraLogger.LogError(e.ToString());
-            }
-
-            return ErrorInfoStatics.Exceptions.EmptyResponseFromServer;
-        }
-
-        /// <summary>
-        /// This call and the single-line calls below have no try/catch, so every exception,
-        /// including FormatException, reaches the caller.
-        /// </summary>
-        public Task<JoinConfigResponseData> GetJoinConfig(string jwt)
-        {
-            return RestUtils.SendRequest<JoinConfigResponseData>(jwt, null, $"{url}/joinconfig", DataMarshalType.Json, HTTPMethodType.GET);
-        }
-
         public class UpdateMemberRolesRequest
         {
             public IndividualMemberRolePermissions[] MemberPermissions { get; set; }
-        }
-
-        public Task<ErrorInfo> UpdateMemberRoles(string jwt, UpdateMemberRolesRequest request)
-        {
-            return RestUtils.SendRequest<ErrorInfo>(jwt, request, $"{url}/roles", DataMarshalType.Json, HTTPMethodType.POST);
         }
 
         public class UpdateRoomMemberMetadataRequest
@@ -396,45 +331,9 @@ namespace Velletra.Comm.Comm.RestApi
             public string MetadataValue { get; set; }
         }
 
-        public Task<ErrorInfo> UpdateRoomMemberMetadata(string jwt, UpdateRoomMemberMetadataRequest request)
-        {
-            return RestUtils.SendRequest<ErrorInfo>(jwt, request, $"{url}/updatemeta", DataMarshalType.Json, HTTPMethodType.POST);
-        }
-
         public class RemoveUserFromRoomRequest
         {
             public string ClientId { get; set; }
-        }
-
-
-        public Task<ErrorInfo> RemoveUserFromRoom(string jwt, RemoveUserFromRoomRequest request)
-        {
-            return RestUtils.SendRequest<ErrorInfo>(jwt, request, $"{url}/adminremoveuser", DataMarshalType.Json, HTTPMethodType.POST);
-        }
-
-
-        /// <summary>
-        /// Both arguments are optional. Any argument left null is still written into the body as
-        /// JSON null.
-        /// </summary>
-        public async Task<ErrorInfo> SendThumbnailData(string jwt, string b64EncodedPng = null, string targetAssetId = null)
-        {
-            try
-            {
-                var request = new UploadRoomThumbnailRequest
-                {
-                    b64EncodedPng = b64EncodedPng,
-                    targetAsset = targetAssetId
-                };
-
-                return await RestUtils.SendRequest<ErrorInfo>(jwt, request, $"{url}/thumbnail", DataMarshalType.Json);
-            }
-            catch (FormatException e)
-            {
-                VelletraLogger.LogError(e.ToString());
-            }
-
-            return ErrorInfoStatics.Exceptions.EmptyResponseFromServer;
         }
     }
 }

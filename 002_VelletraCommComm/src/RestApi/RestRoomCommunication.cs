@@ -85,6 +85,7 @@ namespace Velletra.Comm.Comm.RestApi
         {
             public string[] addRoles;
             public string[] removeRoles;
+            public IndividualMemberRolePermissions[] MemberPermissions;
         }
 
         public sealed class JoinCodeRequest
@@ -103,7 +104,7 @@ namespace Velletra.Comm.Comm.RestApi
         public sealed class JoinCodeData
         {
             [JsonPropertyName("code")]
-            public readonly string code;
+            public string code;
         }
 
         public sealed class CreateRoomRequest
@@ -156,30 +157,34 @@ namespace Velletra.Comm.Comm.RestApi
 
         public sealed class JoinCodeResponseData
         {
-            [JsonPropertyName("jc")] public readonly string jc;
+            [JsonPropertyName("jc")] public string jc;
 
-            [JsonPropertyName("room")] public readonly JoinCodeRoomData room;
+            [JsonPropertyName("room")] public JoinCodeRoomData room;
 
-            [JsonPropertyName("config")] public readonly JoinConfigResponseData config;
+            [JsonPropertyName("config")] public JoinConfigResponseData config;
 
             public sealed class JoinCodeRoomData
             {
-                [JsonPropertyName("roomId")] public readonly string roomId;
-                [JsonPropertyName("roomName")] public readonly string roomName;
+                [JsonPropertyName("roomId")] public string roomId;
+                [JsonPropertyName("roomName")] public string roomName;
             }
         }
 
         public sealed class JoinConfigResponseData
         {
-            [JsonPropertyName("id")] public readonly string id;
-            [JsonPropertyName("epochId")] public readonly string epochId;
-            [JsonPropertyName("options")] public readonly JoinConfigResponseRoomOptions options;
+            [JsonPropertyName("id")] public string id;
+            [JsonPropertyName("epochId")] public string epochId;
+            [JsonPropertyName("options")] public JoinConfigResponseRoomOptions options;
+            [JsonPropertyName("guestOptions")] public JoinConfigGuestOptions guestOptions;
+            [JsonPropertyName("instanceOptions")] public JoinConfigInstanceOptions instanceOptions;
         }
 
         #region Thumbnail Requests
         public sealed class UploadRoomThumbnailRequest
         {
             [JsonPropertyName("thumbnailObjectId")] public string thumbnailObjectId;
+            [JsonPropertyName("b64EncodedPng")] public string b64EncodedPng;
+            [JsonPropertyName("targetAsset")] public string targetAsset;
         }
         #endregion
 

@@ -50,11 +50,24 @@ namespace Velletra.Base
     /// <summary>
     /// Sends one request to a full url with the caller's token, through RestQueryCommon. The payload is serialized
     /// as JSON, or sent as is when it is already JSON text (ProcessedJson); query entries are appended escaped. A
-    /// server error comes back as a failed result.
+    /// server error comes back as a failed result; a call answered with ErrorInfo has its error there, so a
+    /// success's body is not read into one.
     /// </summary>
     public static class RestUtils
     {
         static readonly INetworkRequestImplementation Network = new FrameworkNetworkRequestImplementation();
+
+        /// <summary>
+        /// The server's address (e.g. "https://host:port") for the calls that are not given a url.
+        /// </summary>
+        public static string baseUrl;
+
+        /// <summary>
+        /// The task a call belongs to; the calls that take one read nothing from it.
+        /// </summary>
+        public class VelletraTask
+        {
+        }
 
         public static async Task<ServerResult<T>> SendRequest<T>(string jwt, object payload, string url, DataMarshalType marshalType = DataMarshalType.Json,
             HTTPMethodType methodType = HTTPMethodType.POST, Dictionary<string, object> query = null)
@@ -83,7 +96,7 @@ namespace Velletra.Base
                     HTTPMethodType.DELETE => await Delete(server, path, body),
                     _ => await RestQueryCommon.DoJsonPost<object, string>(Network, server, path, body)
                 };
-                return new ServerResult<T> { success = true, data = string.IsNullOrEmpty(text) ? default : JsonSerializerHelperVelletraCommTypes.Deserialize<T>(text) };
+                return new ServerResult<T> { success = true, data = string.IsNullOrEmpty(text) || typeof(T) == typeof(ErrorInfo) ? default : JsonSerializerHelperVelletraCommTypes.Deserialize<T>(text) };
             }
             catch (ErrorInfo e)
             {

@@ -72,17 +72,28 @@ namespace Velletra.Comm.Comm.RestApi
         }
 
         /// <summary>
-        /// A join configuration's guest options; their fields come with the join-configuration calls.
+        /// Every member is nullable, so a field missing from the response reads as null and can be
+        /// told apart from an explicit false.
         /// </summary>
         public class JoinConfigGuestOptions
         {
+            /// <summary>
+            /// Has migrated to the connectivity config.
+            /// </summary>
+            public bool? allowReconnectJoins { get; set; }
+            public bool? allowAnonymousGuestJoins { get; set; }
+
+            public InviteDataMaterializationOptions? inviteTypesReceivable { get; set; }
         }
 
         /// <summary>
-        /// A join configuration's instance options; their fields come with the join-configuration calls.
+        /// Both members are nullable, so an absent value reads as null rather than as a default
+        /// enum member or zero.
         /// </summary>
         public class JoinConfigInstanceOptions
         {
+            public RoomMetadataState_Packed? minimumMetadataState { get; set; }
+            public int? maxPeeredClients { get; set; }
         }
 
         public class InviteGuestsToJoinCodeRequest
