@@ -19,7 +19,8 @@ namespace Server
         public string Kind;
         public string Identity;
         public string Inviter;
-        public string Role;
+        public string[] Roles = Array.Empty<string>();
+        public Dictionary<string, string> Metadata = new Dictionary<string, string>();
     }
 
     public class RoomRecord
@@ -175,7 +176,7 @@ namespace Server
         static void CopyMetadata(RoomRecord from, RoomRecord to)
         {
             to.Voip = from.Voip;
-            to.Members = from.Members.Select(m => new RoomMember { Kind = m.Kind, Identity = m.Identity, Inviter = m.Inviter, Role = m.Role }).ToList();
+            to.Members = from.Members.Select(m => new RoomMember { Kind = m.Kind, Identity = m.Identity, Inviter = m.Inviter, Roles = m.Roles, Metadata = new Dictionary<string, string>(m.Metadata) }).ToList();
         }
 
         static void AddMembers(RoomRecord room, string kind, Person[] people, Func<Person, string> identity)

@@ -135,7 +135,7 @@ namespace Server
                 if (unknown != null)
                     return Error(404, "UserNotFound", $"No user {unknown.userId} to add to the room.");
                 foreach (var p in invited)
-                    room.Members.Add(new RoomMember { Kind = kind, Identity = identity(p), Inviter = inviter(p), Role = p.roomRole });
+                    room.Members.Add(new RoomMember { Kind = kind, Identity = identity(p), Inviter = inviter(p), Roles = p.roomRole == null ? Array.Empty<string>() : new[] { p.roomRole } });
                 return byId ? Results.Json(new { _id = room.Id }) : Results.Json(new { roomId = room.Id });
             }
         }

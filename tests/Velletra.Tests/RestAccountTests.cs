@@ -307,7 +307,7 @@ namespace Velletra.Tests
             var members = new Dictionary<string, List<MemberForInvite>> { [userId] = new List<MemberForInvite> { new MemberForInvite { roomRole = "viewer" } } };
             Assert.Equal(room.Id, (await client.InviteMembersToRoom(members, roomId)).Value._id);
             Assert.Equal(new[] { "owner:" + userId + ":", "user:bo:", "guest:Cy:", "user:di:editor", "user:ed:", "member:" + userId + ":viewer" },
-                room.Members.Select(m => $"{m.Kind}:{m.Identity}:{m.Role}"));
+                room.Members.Select(m => $"{m.Kind}:{m.Identity}:{string.Join(",", m.Roles)}"));
 
             var unknown = await client.InviteUsersToJoinCode(new List<string> { "bo" }, "no such code");
             Assert.Equal((404, "JoinCodeNotFound"), (unknown.errorInfo.status, unknown.errorInfo.code));
