@@ -114,6 +114,7 @@ namespace Velletra.Comm.Comm
     [JsonSerializable(typeof(RestApi.RestMetaCommunication.ProductPlatform))]
     [JsonSerializable(typeof(LiveTypes.Float3), TypeInfoPropertyName = "LiveTypesFloat3")]
     [JsonSerializable(typeof(Velletra.Base.Math.Float4))]
+    [JsonSerializable(typeof(Velletra.Base.Math.Float2))]
     [JsonSerializable(typeof(RestApi.RestMetaCommunication.AppMetricRequest))]
     internal partial class AllTypesJsonSerializationContext : JsonSerializerContext
     {

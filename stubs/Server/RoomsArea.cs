@@ -1,4 +1,4 @@
-// Stand-in for the backend's room endpoints: rooms created with their invitees, members, guests and groups, join
+// Stand-in for the backend's room endpoints: rooms created with their config ids, invitees, members, guests and groups, join
 // codes, copies (of a room, of a template, or of a room's state into a new template) and a room restored from a
 // template. A room's state is its objects (ContentArea.cs); its metadata is its voice provider and member list.
 using System;
@@ -29,6 +29,8 @@ namespace Server
         public string OwnerId;
         public bool IsTemplate;
         public string TemplateId;
+        public Guid? ConfigId;
+        public Guid? ConfigEpochId;
         public List<RoomMember> Members = new List<RoomMember>();
     }
 
@@ -68,7 +70,7 @@ namespace Server
     public class RoomsArea : IBackendArea
     {
         record Person(string invitee, Guid? userId, string username, Guid? groupId, string inviter);
-        record CreateBody(string roomName, string voip, Guid? copyRoomId, Person[] createRoomUsers, Person[] createRoomMembers, Person[] createRoomGuests, Person[] createRoomGroups);
+        record CreateBody(string roomName, string voip, Guid? copyRoomId, Person[] createRoomUsers, Person[] createRoomMembers, Person[] createRoomGuests, Person[] createRoomGroups, Guid? configId, Guid? configEpochId);
         record JoinCodeBody(Guid roomId, Guid? configId, Guid? configEpochId);
         record CopyBody(Guid? srcRoomId, bool? copyMetadata, bool? copyState, bool? copyTemplateMetadata, string roomName);
         record RestoreBody(bool copyMetadata, bool copyState);
@@ -95,6 +97,7 @@ namespace Server
 
                     var room = s.NewRoom(b.roomName, a.Id);
                     room.Voip = b.voip;
+                    (room.ConfigId, room.ConfigEpochId) = (b.configId, b.configEpochId);
                     AddMembers(room, "user", b.createRoomUsers, p => p.invitee);
                     AddMembers(room, "member", b.createRoomMembers, p => p.userId?.ToString("D"));
                     AddMembers(room, "guest", b.createRoomGuests, p => p.username);

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Text.Json;
+using Velletra.Base.Math;
 using Velletra.RtcCommon;
 using Velletra.RtcCommon.Data.Json;
 using Velletra.RtcCommon.Processors;
@@ -35,6 +36,19 @@ namespace Velletra.Tests
             Assert.True(stream.CanWrite);
             Assert.Equal(text, Encoding.UTF8.GetString(stream.ToArray()));
             Assert.Equal(text, Encoding.UTF8.GetString(bytes));
+        }
+
+        [Fact]
+        public void MathTypesRoundTripWithoutTheirComputedProperties()
+        {
+            var processor = new ProcessorMetadata(MethodTarget.__T_PACKING);
+
+            string float4 = DataAccessor.SerializeObject(new Float4(1, 2, 3, 4), processor);
+            string float3 = DataAccessor.SerializeObject(new Float3(5, 6, 7), processor);
+
+            Assert.Equal("{\"x\":1,\"y\":2,\"z\":3,\"w\":4}", float4);
+            Assert.Equal(new Float4(1, 2, 3, 4), JsonSerializer.Deserialize<Float4>(float4, DataAccessor.GetOptimizedTCache()));
+            Assert.Equal(new Float3(5, 6, 7), JsonSerializer.Deserialize<Float3>(float3, DataAccessor.GetOptimizedTCache()));
         }
 
         [Fact]

@@ -250,6 +250,16 @@ namespace Velletra.Tests
             Assert.Contains("\"Unauthorized\"", body);
         }
 
+        [Fact]
+        public async Task UnreachableServerGivesACommunicationsErrorAndAFailedOper()
+        {
+            var endpoint = new RestApiEndpoint("http://127.0.0.1:1");
+            var e = await Assert.ThrowsAsync<ErrorInfo>(() => new RestUserCommunication(endpoint).PostLocalAccountLoginAsync(new LoginRequest { email = "kim@example.com", password = "secret" }));
+            Assert.StartsWith("CommunicationsError", e.code);
+            var oper = await new Velletra.Comm.Common.RestClient(endpoint).GetObject<string>("room");
+            Assert.StartsWith("CommunicationsError", oper.errorInfo.code);
+        }
+
         [Theory]
         [InlineData(404, "{\"httpStatus\":404,\"code\":\"NotFound\",\"message\":\"gone\",\"additionalData\":\"x\"}", "NotFound", "gone")]
         [InlineData(502, "Bad gateway", "ServerError (502)", "Bad gateway")]

@@ -81,6 +81,18 @@ namespace Velletra.Tests
         }
 
         [Fact]
+        public async Task CreatedRoomKeepsItsConfigIds()
+        {
+            var rooms = new RestRoomCommunication(SignedIn(out _));
+            Guid config = Guid.NewGuid(), epoch = Guid.NewGuid();
+
+            var created = await rooms.CreateRoom("Booth", config, epoch, null, new List<(string, string)>(), null, null, null);
+
+            var room = State.Room(created.Value.roomId.Value.ToString("D"));
+            Assert.Equal((config, epoch), (room.ConfigId.Value, room.ConfigEpochId.Value));
+        }
+
+        [Fact]
         public async Task RoomCallsPassTheServersRefusalsAndBadInputOnAsFailedResults()
         {
             var rooms = new RestRoomCommunication(SignedIn(out _));

@@ -2,11 +2,14 @@ using System;
 using System.IO;
 using System.Net;
 using System.Net.Security;
+using System.Net.Sockets;
 using System.Net.WebSockets;
 using System.Reflection;
+using System.Threading.Tasks;
 using UnityEngine;
 using Velletra.Base.Core;
 using Velletra.Comm.Comm;
+using Velletra.Comm.Comm.RestApi;
 using Xunit;
 
 namespace Velletra.Tests
@@ -77,6 +80,22 @@ namespace Velletra.Tests
             NetworkCredential socketCredential = socketProxy.Credentials.GetCredential(proxy.Address, "Basic");
             Assert.Equal(proxy.Address, socketProxy.Address);
             Assert.Equal((user, password), (socketCredential.UserName, socketCredential.Password));
+        }
+
+        [Fact]
+        public async Task RestTransportSendsThroughTheProxyFixSets()
+        {
+            using var proxy = new TcpListener(IPAddress.Loopback, 0);
+            proxy.Start();
+            File.WriteAllText(Path.Combine(folder, "proxy.txt"), $"http://127.0.0.1:{((IPEndPoint)proxy.LocalEndpoint).Port}\n");
+            SslFixery.Fix();
+
+            var accepting = proxy.AcceptTcpClientAsync();
+            var call = new FrameworkNetworkRequestImplementation().Get(new Uri("http://backend.invalid/api/roles")).RunAsyncString(null);
+            Assert.Same(accepting, await Task.WhenAny(accepting, call));
+            using (var seen = await accepting)
+                Assert.Equal("GET http://backend.invalid/api/roles HTTP/1.1", new StreamReader(seen.GetStream()).ReadLine());
+            await call;
         }
 
         [Fact]

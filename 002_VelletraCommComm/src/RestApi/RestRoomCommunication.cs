@@ -117,6 +117,8 @@ namespace Velletra.Comm.Comm.RestApi
             [JsonPropertyName("createRoomGroups")] public CreateRoomGroupsRest[] createRoomGroups;
             [JsonPropertyName("voip")] public string voip;
             [JsonPropertyName("copyRoomId")] public Guid? copyRoomId;
+            [JsonPropertyName("configId")] public Guid? configId;
+            [JsonPropertyName("configEpochId")] public Guid? configEpochId;
         }
 
         public sealed class JoinConfigCreationRequest

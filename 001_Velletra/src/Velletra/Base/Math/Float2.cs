@@ -15,10 +15,10 @@ namespace Velletra.Base.Math
         public static Float2 XAxis => new Float2(1, 0);
         public static Float2 YAxis => new Float2(0, 1);
 
-        public Float3 X0Y => new Float3(x, 0, y);
-        public Float3 XY0 => new Float3(x, y, 0);
-        public Float2 XComp => new Float2(x, 0);
-        public Float2 YComp => new Float2(0, y);
+        [JsonIgnore] public Float3 X0Y => new Float3(x, 0, y);
+        [JsonIgnore] public Float3 XY0 => new Float3(x, y, 0);
+        [JsonIgnore] public Float2 XComp => new Float2(x, 0);
+        [JsonIgnore] public Float2 YComp => new Float2(0, y);
 
         public float Magnitude() => (float)System.Math.Sqrt(x * x + y * y);
 

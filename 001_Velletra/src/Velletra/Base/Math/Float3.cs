@@ -22,7 +22,7 @@ namespace Velletra.Base.Math
         public static Float3 YAxis => new Float3(0, 1, 0);
         public static Float3 NegZAxis => new Float3(0, 0, -1);
 
-        public Float2 XZ => new Float2(x, z);
+        [JsonIgnore] public Float2 XZ => new Float2(x, z);
 
         public float Magnitude() => (float)System.Math.Sqrt(x * x + y * y + z * z);
 

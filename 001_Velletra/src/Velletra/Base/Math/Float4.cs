@@ -16,6 +16,6 @@ namespace Velletra.Base.Math
         [JsonIgnore] public float Z { get => z; set => z = value; }
         [JsonIgnore] public float W { get => w; set => w = value; }
 
-        public Float3 XYZ => new Float3(x, y, z);
+        [JsonIgnore] public Float3 XYZ => new Float3(x, y, z);
     }
 }

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
 using System.Net.Http;
 using System.Net.Http.Headers;
+using System.Net.Security;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -37,7 +39,7 @@ namespace Velletra.Comm.Comm.RestApi
 
     /// <summary>
     /// One request, set up then run once. Running returns the status code and the body; a non-2xx status is
-    /// returned, not thrown.
+    /// returned, not thrown, and a failed connection or timeout is returned as status 0 with the exception's message.
     /// </summary>
     public interface INetworkRequest
     {
@@ -89,8 +91,25 @@ namespace Velletra.Comm.Comm.RestApi
 
     class FrameworkNetworkRequest : INetworkRequest
     {
-        static readonly HttpClient Following = new HttpClient(new SocketsHttpHandler { AllowAutoRedirect = true }) { Timeout = System.Threading.Timeout.InfiniteTimeSpan };
-        static readonly HttpClient NotFollowing = new HttpClient(new SocketsHttpHandler { AllowAutoRedirect = false }) { Timeout = System.Threading.Timeout.InfiniteTimeSpan };
+        static readonly HttpClient Following = new HttpClient(Handler(true)) { Timeout = System.Threading.Timeout.InfiniteTimeSpan };
+        static readonly HttpClient NotFollowing = new HttpClient(Handler(false)) { Timeout = System.Threading.Timeout.InfiniteTimeSpan };
+
+        // The proxy and the certificate check are read from WebRequest and ServicePointManager (as SslFixery.Fix sets them) at each request.
+        static SocketsHttpHandler Handler(bool follow) => new SocketsHttpHandler
+        {
+            AllowAutoRedirect = follow,
+            Proxy = new DefaultWebProxy(),
+            SslOptions = { RemoteCertificateValidationCallback = (sender, certificate, chain, errors) =>
+                ServicePointManager.ServerCertificateValidationCallback?.Invoke(sender, certificate, chain, errors) ?? errors == SslPolicyErrors.None }
+        };
+
+        sealed class DefaultWebProxy : IWebProxy, ICredentials
+        {
+            public ICredentials Credentials { get => this; set { } }
+            public NetworkCredential GetCredential(Uri uri, string authType) => WebRequest.DefaultWebProxy?.Credentials?.GetCredential(uri, authType);
+            public Uri GetProxy(Uri destination) => WebRequest.DefaultWebProxy?.GetProxy(destination);
+            public bool IsBypassed(Uri host) => WebRequest.DefaultWebProxy?.IsBypassed(host) ?? true;
+        }
 
         readonly HttpMethod method;
         readonly Uri uri;
@@ -113,14 +132,28 @@ namespace Velletra.Comm.Comm.RestApi
 
         public async Task<(int code, string @yield)> RunAsyncString(IProcessFeedback pf)
         {
-            using var response = await Send();
-            return ((int)response.StatusCode, await response.Content.ReadAsStringAsync());
+            try
+            {
+                using var response = await Send();
+                return ((int)response.StatusCode, await response.Content.ReadAsStringAsync());
+            }
+            catch (Exception e) when (e is HttpRequestException || e is OperationCanceledException)
+            {
+                return (0, e.Message);
+            }
         }
 
         public async Task<(int code, MemoryStream @yield)> RunAsyncBinary(IProcessFeedback pf)
         {
-            using var response = await Send();
-            return ((int)response.StatusCode, new MemoryStream(await response.Content.ReadAsByteArrayAsync()));
+            try
+            {
+                using var response = await Send();
+                return ((int)response.StatusCode, new MemoryStream(await response.Content.ReadAsByteArrayAsync()));
+            }
+            catch (Exception e) when (e is HttpRequestException || e is OperationCanceledException)
+            {
+                return (0, new MemoryStream(Encoding.UTF8.GetBytes(e.Message)));
+            }
         }
 
         async Task<HttpResponseMessage> Send()

@@ -25,6 +25,8 @@ namespace Velletra.Comm.Comm.RestApi
                 roomName = roomName,
                 voip = voipProvider,
                 copyRoomId = copyRoomId,
+                configId = configId,
+                configEpochId = configEpochId,
                 createRoomUsers = invitees?.Select(i => new CreateRoomUsersRest { invitee = i.invitee, inviter = i.inviter }).ToArray(),
                 createRoomMembers = members?.Select(m => new CreateRoomMembersRest { userId = m.userId, inviter = m.inviter }).ToArray(),
                 createRoomGuests = guests?.Select(g => new CreateRoomGuestsRest { username = g.username, inviter = g.inviter }).ToArray(),
