@@ -93,9 +93,10 @@ namespace Velletra.Tests
             var accepting = proxy.AcceptTcpClientAsync();
             var call = new FrameworkNetworkRequestImplementation().Get(new Uri("http://backend.invalid/api/roles")).RunAsyncString(null);
             Assert.Same(accepting, await Task.WhenAny(accepting, call));
-            using (var seen = await accepting)
-                Assert.Equal("GET http://backend.invalid/api/roles HTTP/1.1", new StreamReader(seen.GetStream()).ReadLine());
-            await call;
+            using var seen = await accepting;
+            Assert.Equal("GET http://backend.invalid/api/roles HTTP/1.1", new StreamReader(seen.GetStream()).ReadLine());
+            seen.GetStream().Write("HTTP/1.1 204 No Content\r\n\r\n"u8);
+            Assert.Equal(204, (await call).code);
         }
 
         [Fact]
