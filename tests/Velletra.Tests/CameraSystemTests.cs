@@ -48,11 +48,10 @@ namespace Velletra.Tests
             Assert.True(Float3.FromTo(expected, actual).Magnitude() < 1e-3f, $"expected {expected}, got {actual}");
         }
 
-        [Fact]
-        public void StartMovesTheSceneCameraEveryFrame()
+        /// <summary>A scene camera over a floor, and the start after its first frame.</summary>
+        private static (Camera cam, GameObject app, VelletraStart start) StartOneFrame()
         {
-            var camObject = new GameObject("Main Camera") { tag = "MainCamera" };
-            var cam = camObject.AddComponent<Camera>();
+            var cam = new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
             Floor(0);
             var app = new GameObject("Velletra");
             var start = app.AddComponent<VelletraStart>();
@@ -60,6 +59,13 @@ namespace Velletra.Tests
             app.SendMessage("Start");
             Time.deltaTime = Dt;
             app.SendMessage("Update");
+            return (cam, app, start);
+        }
+
+        [Fact]
+        public void StartMovesTheSceneCameraEveryFrame()
+        {
+            var (cam, app, start) = StartOneFrame();
             Assert.Equal(CameraData.DEFAULT_CAMERAHEIGHT, cam.transform.position.y, 3);
             Assert.Equal(70f, cam.fieldOfView, 3);
 
@@ -72,14 +78,7 @@ namespace Velletra.Tests
         [Fact]
         public void ShooterViewShowsTheEyeFromBehindAndPerspectiveFromIt()
         {
-            var cam = new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
-            Floor(0);
-            var app = new GameObject("Velletra");
-            var start = app.AddComponent<VelletraStart>();
-            app.SendMessage("Awake");
-            app.SendMessage("Start");
-            Time.deltaTime = Dt;
-            app.SendMessage("Update");
+            var (cam, app, start) = StartOneFrame();
             CameraData c = start.CameraManager.Current;
             Near(c.EyePosition - c.Forward * 1.5f, cam.transform.position.ToFloat3());
             Near(c.Forward, cam.transform.forward.ToFloat3());
