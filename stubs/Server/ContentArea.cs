@@ -84,8 +84,6 @@ namespace Server
             ["id"] = o => o.Id, ["roomId"] = o => o.RoomId, ["name"] = o => o.Name, ["contentType"] = o => o.ContentType
         };
 
-        static readonly IResult NoRoom = Error(404, "RoomNotFound", "The room does not exist.");
-
         public void Map(IEndpointRouteBuilder root, IEndpointRouteBuilder api, BackendState s)
         {
             api.MapGet("/object/room/{roomId}", (HttpContext ctx, string roomId) =>

@@ -37,8 +37,6 @@ namespace Server
         record RemoveBody(Guid[] userIds);
         record ThumbnailBody(string b64EncodedPng, string targetAsset);
 
-        static readonly IResult NoRoom = Error(404, "RoomNotFound", "The room does not exist.");
-
         public void Map(IEndpointRouteBuilder root, IEndpointRouteBuilder api, BackendState s)
         {
             api.MapGet("/room/{roomId}/roomid", (HttpContext ctx) =>

@@ -63,5 +63,6 @@ namespace Server
 
         /// <summary>The answer to a call without a valid token.</summary>
         public static readonly IResult Unauthorized = Error(401, "Unauthorized", "A valid bearer token is required.");
+        public static readonly IResult NoRoom = Error(404, "RoomNotFound", "The room does not exist.");
     }
 }
