@@ -147,7 +147,8 @@ namespace Velletra.UI.Content
             var vis = new Setting<bool>(true);
 
             IDisposable evalHook = null;
-            visValueDyn.Bind((n, o) =>
+            IDisposable visHook = null;
+            var metaHook = visValueDyn.Bind((n, o) =>
             {
                 // The previous evaluator and its hook are released before the new one is bound.
                 o?.Dispose();
@@ -171,14 +172,17 @@ namespace Velletra.UI.Content
             
             allPropsDisposalActions[prop] = () =>
             {
+                visHook?.Dispose();
+                metaHook?.Dispose();
                 visValueDyn.Value?.Dispose();
                 evalHook?.Dispose();
+                policyHandle.Dispose();
             };
 
             // A property counts as visible only if both its own rule and the content policy allow
             // it.
             allPropsVis[prop] = vis.AndSetting(policyHandle.LiveValue);
-            allPropsVis[prop].Bind(ResolveAllPropsVisSetting);
+            visHook = allPropsVis[prop].Bind(ResolveAllPropsVisSetting);
                 
             // Recomputed at once so the group reflects the new property immediately.
             ResolveAllPropsVisSetting();
