@@ -4,7 +4,8 @@ namespace Velletra.Comm.Comm
 {
 	internal partial class AllTypesJsonSerializationContext : global::System.Text.Json.Serialization.JsonSerializerContext, global::System.Text.Json.Serialization.Metadata.IJsonTypeInfoResolver
 	{
-		public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Velletra.Comm.Comm.RestApi.RestContentCommunication.UploadAssetRequest> UploadAssetRequest { get; }
+		private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Velletra.Comm.Comm.RestApi.RestContentCommunication.UploadAssetRequest>? _UploadAssetRequest;
+		public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Velletra.Comm.Comm.RestApi.RestContentCommunication.UploadAssetRequest> UploadAssetRequest => _UploadAssetRequest ??= (global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Velletra.Comm.Comm.RestApi.RestContentCommunication.UploadAssetRequest>)Options.GetTypeInfo(typeof(global::Velletra.Comm.Comm.RestApi.RestContentCommunication.UploadAssetRequest));
 		private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Velletra.Comm.Comm.RestApi.RestContentCommunication.UploadAssetRequest> Create_UploadAssetRequest(global::System.Text.Json.JsonSerializerOptions options)
 		{
 			// A converter registered on the options at run time wins over this generated metadata;
