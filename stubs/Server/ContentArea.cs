@@ -386,7 +386,7 @@ namespace Server
         }
 
         /// <summary>
-        /// A date as the client writes it (its culture's format); one without a zone is taken as UTC.
+        /// A date as the client writes it (ISO 8601, round-trip); one without a zone is taken as UTC.
         /// </summary>
         static bool Date(string text, out DateTime date) =>
             DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.AdjustToUniversal | DateTimeStyles.AssumeUniversal, out date);

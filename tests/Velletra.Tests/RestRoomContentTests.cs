@@ -206,6 +206,9 @@ namespace Velletra.Tests
             Assert.Equal(new[] { "tile-2", "tile-3" }, secondPage.Value.members.Select(m => m.name));
             var future = await content.FetchRoomsMemberObjectsV2(Guid.Parse(roomId), fromDate: DateTime.UtcNow.AddDays(1));
             Assert.Empty(future.Value.members);
+            Seed(roomId, "R&D", "text/plain", at);
+            var reservedName = await content.FetchRoomsMemberObjectsV2(Guid.Parse(roomId), nameFilter: "R&D");
+            Assert.Equal(new[] { "R&D" }, reservedName.Value.members.Select(m => m.name));
         }
 
         [Theory]

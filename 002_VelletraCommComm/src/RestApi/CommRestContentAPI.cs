@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using Velletra.Comm.Common;
 using System.Net.Http;
 using System.Text.Json;
+using System.Globalization;
 using Velletra.RtcCommon.Data;
 using System.IO;
 using JetBrains.Annotations;
@@ -223,9 +224,8 @@ namespace Velletra.Comm.Comm.RestApi
 		#region Pagination (with optional filters/sorts)
         /// <summary>
         /// Builds the query string by plain interpolation, so a null argument becomes an empty
-        /// value such as "&amp;limit=" rather than being dropped. Filter strings are not escaped,
-        /// so values holding '&amp;', '=' or '#' change the query. DateTime values use the current
-        /// culture's format.
+        /// value such as "&amp;limit=" rather than being dropped. String values are URL-escaped.
+        /// DateTime values use the invariant round-trip format.
         /// </summary>
         public async Task<Oper<(List<ObjectsListResponse.Object> members, string nextPageCursor)>> FetchRoomsMemberObjectsV2(
             Guid roomId,
@@ -247,16 +247,16 @@ namespace Velletra.Comm.Comm.RestApi
                 $"object/room/{roomId}/v2" +
                 $"?page={page}" +
                 $"&limit={limit}" +
-                $"&typeFilter={typeFilter}" +
-                $"&nameFilter={nameFilter}" +
-                $"&epochFilter={epochFilter}" +
+                $"&typeFilter={EscapeQueryValue(typeFilter)}" +
+                $"&nameFilter={EscapeQueryValue(nameFilter)}" +
+                $"&epochFilter={EscapeQueryValue(epochFilter)}" +
                 $"&createdAt={createdAt}" +
-                $"&dateFilterFieldName={dateFilterFieldName}" +
-                $"&fromDate={fromDate}" +
-                $"&toDate={toDate}" +
-                $"&sortBy={sortBy}" +
-                $"&sortOrder={sortOrder}" +
-                $"&nextPage={nextPageCursor}",
+                $"&dateFilterFieldName={EscapeQueryValue(dateFilterFieldName)}" +
+                $"&fromDate={EscapeQueryValue(fromDate?.ToString("o", CultureInfo.InvariantCulture))}" +
+                $"&toDate={EscapeQueryValue(toDate?.ToString("o", CultureInfo.InvariantCulture))}" +
+                $"&sortBy={EscapeQueryValue(sortBy)}" +
+                $"&sortOrder={EscapeQueryValue(sortOrder)}" +
+                $"&nextPage={EscapeQueryValue(nextPageCursor)}",
                 Ct);
 
             // Only the member list and the keyset cursor are returned. A null or empty cursor from
@@ -264,6 +264,11 @@ namespace Velletra.Comm.Comm.RestApi
             return result.Ok(out var error)
                 ? Oper(true, null, (result.Value.members, result.Value.nextPage))
                 : PassError<(List<ObjectsListResponse.Object>, string)>(error);
+        }
+
+        private static string EscapeQueryValue(string value)
+        {
+            return Uri.EscapeDataString(value ?? string.Empty);
         }
         #endregion
 
