@@ -248,10 +248,16 @@ namespace Velletra.Comm.Comm.RestApi
                 environment = this.environment,
                 createdAt = this.createdAt,
                 modifiedAt = this.modifiedAt,
-                roomAccess = this.roomAccess
+                roomAccess = this.roomAccess,
+                journalVersion = this.journalVersion,
+                thumbnailContentUrl = this.thumbnailContentUrl,
+                keywords = this.keywords == null ? null : (string[])this.keywords.Clone()
             };
-            copyy.members = new RoomMemberRest[this.members.Length];
-            this.members.CopyTo(copyy.members, 0);
+            if (this.members != null)
+            {
+                copyy.members = new RoomMemberRest[this.members.Length];
+                this.members.CopyTo(copyy.members, 0);
+            }
             return copyy;
         }
 
