@@ -374,6 +374,7 @@ namespace Velletra.Tests
             new object[] { new PaginatedRequest { page = 2, limit = 20, sortBy = "email", sortOrder = PaginatedRequest.SortOrderEnum.Asc }, "page=2&limit=20&sortBy=email&sortOrder=asc" },
             new object[] { new KeysetPaginatedRequest(), "" },
             new object[] { new KeysetPaginatedRequest { nextToken = "a b", limit = 5 }, "nextToken=a%20b&limit=5" },
+            new object[] { new KeysetPaginatedRequest { nextToken = "a+b/c=" }, "nextToken=a%2Bb%2Fc%3D" },
             new object[] { new RestWorkCommunication.UploadObjectAssetRequest { md5Hash = "abc", filelength = 7, assetParameter = "x&y" }, "&md5Hash=abc&filelength=7&assetParameter=x%26y" },
             new object[] { new RestWorkCommunication.UploadObjectCanonicalRequest { md5Hash = "abc", filelength = 7, holoVersion = "2 b", aabb = new AxisAlignedBoundingBox { max = new Base.Math.Float3(1.5f, 2, 3) }, metadata = new Dictionary<string, string> { ["k y"] = "v" } },
                 "&md5Hash=abc&filelength=7&category=processedobject&mnx=0.00&mny=0.00&mnz=0.00&mxx=1.50&mxy=2.00&mxz=3.00&holoVersion=2%20b&k%20y=v" },

@@ -71,7 +71,7 @@ namespace Velletra.Comm.Comm.RestApi
             // Unlike the other requests, only the token is escaped, and the joined string is
             // returned as is.
             if (nextToken != null)
-                qs.Add("nextToken=" + Uri.EscapeUriString(nextToken));
+                qs.Add("nextToken=" + Uri.EscapeDataString(nextToken));
 
             if (limit != null)
                 qs.Add($"limit={limit.Value}");
