@@ -280,15 +280,14 @@ namespace Velletra.Comm.Comm.RestApi
         #region Server Role Management
         public async Task<Result<ListRolesResponse>> ListRoles(Guid userId, uint? page, uint? limit)
         {
-            // The query starts with '?' only when page is set. With no page, the result is
-            // "/&roleType=server" with no '?', so the role filter is not sent as a proper query.
-            // Example: page 2 and limit 10 give "/?page=2&limit=10&roleType=server".
-            string pageString = page.HasValue ? $"?page={page.Value}" : "";
+            // The query always starts with the role filter, so '?' is present with or without page.
+            // Example: page 2 and limit 10 give "/?roleType=server&page=2&limit=10".
+            string pageString = page.HasValue ? $"&page={page.Value}" : "";
             string limitString = limit.HasValue ? $"&limit={limit.Value}" : "";
 
-            const string roomTypeFilter = $"&roleType=server";
+            const string roomTypeFilter = $"?roleType=server";
 
-            var result = await Client.GetObject<ListRolesResponse>($"user/roles/{userId.ToDashedString()}/{pageString}{limitString}{roomTypeFilter}");
+            var result = await Client.GetObject<ListRolesResponse>($"user/roles/{userId.ToDashedString()}/{roomTypeFilter}{pageString}{limitString}");
 
             return result.Ok(out var error)
                 ? Result<ListRolesResponse>.Success(result.Value)
