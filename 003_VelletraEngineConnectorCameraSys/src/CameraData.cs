@@ -148,11 +148,8 @@ namespace Velletra.EngineConnector.CameraSystem
         /// </summary>
         public void SetCameraPosition(Float3 camPos, float distance)
         {
-            float distance2 = 1f;
-            distance2 = distance;
-
-            FocusPoint = camPos + Forward * distance2;
-            Distance = distance2;
+            FocusPoint = camPos + Forward * distance;
+            Distance = distance;
         }
 
         public static CameraData FromUnityCamera(Camera c, float distanceToFocus)
@@ -222,7 +219,7 @@ namespace Velletra.EngineConnector.CameraSystem
         /// </summary>
         public static CameraData Interpolate(CameraData from, CameraData to, float interp)
         {
-            CameraData camData = new CameraData()
+            return new CameraData()
             {
                 InclineRadians = Interp.Lerp(from.InclineRadians, to.InclineRadians, interp),
                 AzimuthRadians = Interp.Lerp(from.AzimuthRadians, to.AzimuthRadians, interp),
@@ -232,8 +229,6 @@ namespace Velletra.EngineConnector.CameraSystem
                 OrthoHeight = to.OrthoHeight,
                 CamType = to.CamType,
             };
-
-            return camData;
         }
 
         /// <summary>
@@ -242,18 +237,18 @@ namespace Velletra.EngineConnector.CameraSystem
         /// </summary>
         public void MoveFocusWithoutMovingEye(Float3 newFocusPt)
         {
-            var pos = EyePosition;
+            var eyePosition = EyePosition;
             FocusPoint = newFocusPt;
-            var sinceCam = Float3.FromTo(newFocusPt, pos);
-            AzimuthRadians = Angle.GetAngleWithinPiOf(Float3.CalculateTheta(sinceCam), AzimuthRadians);
-            InclineRadians = Float3.CalculatePsi(sinceCam);
+            var focusToEye = Float3.FromTo(newFocusPt, eyePosition);
+            AzimuthRadians = Angle.GetAngleWithinPiOf(Float3.CalculateTheta(focusToEye), AzimuthRadians);
+            InclineRadians = Float3.CalculatePsi(focusToEye);
         }
 
         public void MoveEyeWithoutMovingFocus(Float3 newEye)
         {
-            Float3 eyeToFocus = Float3.FromTo(FocusPoint, newEye);
-            Distance = eyeToFocus.Magnitude();
-            AnglesFromDirection(eyeToFocus.SafeNormalize(Float3.NegZAxis));
+            Float3 focusToEye = Float3.FromTo(FocusPoint, newEye);
+            Distance = focusToEye.Magnitude();
+            AnglesFromDirection(focusToEye.SafeNormalize(Float3.NegZAxis));
         }
 
         public void RotateAzimuthOfEye(float rads)
@@ -261,8 +256,8 @@ namespace Velletra.EngineConnector.CameraSystem
             Float3 eyePosition = EyePosition;
             // The new focus is found by stepping from the fixed eye back along the rotated polar
             // vector, so the view turns in place rather than orbiting.
-            Float3 eyeToFocus = Float3.FromPolar(AzimuthRadians - rads, InclineRadians, Distance);
-            Float3 newFocus = eyePosition - eyeToFocus;
+            Float3 focusToEye = Float3.FromPolar(AzimuthRadians - rads, InclineRadians, Distance);
+            Float3 newFocus = eyePosition - focusToEye;
             MoveFocusWithoutMovingEye(newFocus);
         }
 
@@ -272,8 +267,8 @@ namespace Velletra.EngineConnector.CameraSystem
             // look-at with Y up breaks down.
             float incline = Mathf.Clamp(InclineRadians - rads, -INCLINELIMITRADIANS, INCLINELIMITRADIANS);
             Float3 eyePosition = EyePosition;
-            Float3 eyeToFocus = Float3.FromPolar(AzimuthRadians, incline, Distance);
-            Float3 newFocus = eyePosition - eyeToFocus;
+            Float3 focusToEye = Float3.FromPolar(AzimuthRadians, incline, Distance);
+            Float3 newFocus = eyePosition - focusToEye;
             MoveFocusWithoutMovingEye(newFocus);
         }
 

@@ -134,11 +134,11 @@ namespace Velletra.EngineConnector.CameraSystem
             Vector3 castOrigin = current.EyePosition.ToVec3();//EyePos is the end position: FocusPos is inside the player
 
             // Casts only against physics layer 19.
-            int layer = 1 << 19; //VelletraLocal layer supports physics (layer is defined in imported lobby unitypackage)
+            int layerMask = 1 << 19; //VelletraLocal layer supports physics (layer is defined in imported lobby unitypackage)
 
             // The sphere cast starts at the eye and reaches 30 units down; among tagged flat
             // surfaces the highest hit wins.
-            var results = Physics.SphereCastAll(castOrigin, radiusAroundCamera, Vector3.down, GroundCastDist, layer);
+            var results = Physics.SphereCastAll(castOrigin, radiusAroundCamera, Vector3.down, GroundCastDist, layerMask);
 
             bool foundFloor = false;
             float maxFloorHeight = float.MinValue;
@@ -162,8 +162,8 @@ namespace Velletra.EngineConnector.CameraSystem
             {
                 // While falling, the band where the floor is caught is 0.1 below and 1 above the
                 // feet; while standing it is 0.8 below and 0.5 above.
-                float snapDownHeight = current.IsFalling ? 0.1f : (float)SnapDownHeight;
-                float snapUpHeight = current.IsFalling ? 1f : (float)SnapUpHeight;
+                float snapDownHeight = current.IsFalling ? 0.1f : SnapDownHeight;
+                float snapUpHeight = current.IsFalling ? 1f : SnapUpHeight;
 
                 //This local offset gives us a way to ignore floors that are too far away
                 float localDown = current.EyePosition.Y - defaultCameraHeight - bestHit.point.y;

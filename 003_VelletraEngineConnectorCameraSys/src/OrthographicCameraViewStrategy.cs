@@ -20,7 +20,7 @@ namespace Velletra.EngineConnector.CameraSystem
             }
             // Called with the current eye, this recomputes the distance and angles from it before
             // the fixed angles are applied.
-            outCamera.MoveEyeWithoutMovingFocus(new Float3(outCamera.EyePosition.X, outCamera.EyePosition.Y, outCamera.EyePosition.Z));
+            outCamera.MoveEyeWithoutMovingFocus(outCamera.EyePosition);
             outCamera.AzimuthRadians = AzimuthRadians;
             outCamera.InclineRadians = InclineRadians;
             return MovementStrategyState.Halt;

@@ -24,33 +24,33 @@ namespace Velletra.EngineConnector.CameraSystem
             }
             
             // Any other turn state turns 45 degrees once and then halts.
-            float destinyTurn = 45.0f;
+            float turnDegrees = 45.0f;
             if (DegreesToTurn == VrTurnState.Turn15)
             {
-                destinyTurn = 15.0f;
+                turnDegrees = 15.0f;
             }
             if (DegreesToTurn == VrTurnState.Turn30)
             {
-                destinyTurn = 30.0f;
+                turnDegrees = 30.0f;
             }
             if (DegreesToTurn == VrTurnState.Turn45)
             {
-                destinyTurn = 45.0f;
+                turnDegrees = 45.0f;
             }
             if (DegreesToTurn == VrTurnState.Turn60)
             {
-                destinyTurn = 60.0f;
+                turnDegrees = 60.0f;
             }
             if (DegreesToTurn == VrTurnState.Turn75)
             {
-                destinyTurn = 75.0f;
+                turnDegrees = 75.0f;
             }
             if (DegreesToTurn == VrTurnState.Turn90)
             {
-                destinyTurn = 90.0f;
+                turnDegrees = 90.0f;
             }
             
-            (outCamera as SpatialCameraData).CameraRigRotation += (destinyTurn * directionFlag);
+            (outCamera as SpatialCameraData).CameraRigRotation += (turnDegrees * directionFlag);
             return MovementStrategyState.Halt;
         }
 
