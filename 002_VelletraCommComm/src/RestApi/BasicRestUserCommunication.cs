@@ -65,9 +65,9 @@ namespace Velletra.Comm.Comm.RestApi
 			public string mfaToken;
 		}
 
-		public async Task<TokenResult> PostLocalAccountLoginAsync(LoginRequest signup)
+		public async Task<TokenResult> PostLocalAccountLoginAsync(LoginRequest login)
 		{
-			ActualLoginRequest req = new ActualLoginRequest() { email = signup.email, password = signup.password, mfaToken = signup.mfaToken };
+			ActualLoginRequest req = new ActualLoginRequest() { email = login.email, password = login.password, mfaToken = login.mfaToken };
 			// An empty MFA code is sent as null, so a blank input field reads as "no token" rather
 			// than a wrong token.
 			if (req.mfaToken == "") req.mfaToken = null;
@@ -80,18 +80,18 @@ namespace Velletra.Comm.Comm.RestApi
 			{
 				if (ei.status == 401 && ei.code == "TokenRequired")
 				{
-					string addl = "";
+					string hint = "";
 					// additionalData names the delivery channel; the hint text is chosen by
 					// substring, and any other channel gets no hint. A null additionalData would
 					// throw here instead of the intended exception.
 					if (ei.additionalData.ToLowerInvariant().Contains("email"))
-						addl = $"A code has been sent to your {ei.additionalData}.";
+						hint = $"A code has been sent to your {ei.additionalData}.";
 					else if (ei.additionalData.ToLowerInvariant().Contains("one-time password app"))
-						addl = $"Enter the code from your {ei.additionalData}";
+						hint = $"Enter the code from your {ei.additionalData}";
 
 					// The original ErrorInfo is kept as the inner exception so callers can still
 					// read status and code.
-					throw new VelletraAuthMfaTokenRequiredException("An MFA token is required to login. " + addl, ei.additionalData, ei) { MfaMethod = ei.additionalData };
+					throw new VelletraAuthMfaTokenRequiredException("An MFA token is required to login. " + hint, ei.additionalData, ei) { MfaMethod = ei.additionalData };
 				}
 				if (ei.status == 403 && ei.code == "MfaSetupRequired")
 				{
@@ -121,11 +121,11 @@ namespace Velletra.Comm.Comm.RestApi
 			public int? tokenTtl;
 		}
 
-		public Task<TokenResult> PostApiKeyLoginAsync(ApiKeyLoginRequest signup)
+		public Task<TokenResult> PostApiKeyLoginAsync(ApiKeyLoginRequest login)
 		{
 			// API-key, device-code and password logins share the /login endpoint; the method field
 			// tells the server which fields to read.
-			ActualLoginRequest req = new ActualLoginRequest() { method = "api-key", accessKey = signup.accessKey, accessToken = signup.accessToken, tokenTtl = signup.tokenTtl };
+			ActualLoginRequest req = new ActualLoginRequest() { method = "api-key", accessKey = login.accessKey, accessToken = login.accessToken, tokenTtl = login.tokenTtl };
 			return RestQueryCommon.DoJsonPost<ActualLoginRequest, TokenResult>(nri, e, "/" + e.ApiPath() + "/login", req);
 		}
 
@@ -144,7 +144,7 @@ namespace Velletra.Comm.Comm.RestApi
 			public string token;
 		}
 
-		public Task<TokenResult> PostSsoAccountLoginAsync(SsoLoginRequest signup) => RestQueryCommon.DoJsonPost<SsoLoginRequest, TokenResult>(nri, e, "/" + e.ApiPath() + "/token-login", signup);
+		public Task<TokenResult> PostSsoAccountLoginAsync(SsoLoginRequest login) => RestQueryCommon.DoJsonPost<SsoLoginRequest, TokenResult>(nri, e, "/" + e.ApiPath() + "/token-login", login);
 		
 		public Task<TokenResult> PostSsoTokenAccountLoginAsync(string token) => RestQueryCommon.DoJsonPost<TokenResult>(nri, e, "/" + e.ApiPath() + "/sso/" + token);
 
@@ -158,18 +158,18 @@ namespace Velletra.Comm.Comm.RestApi
 		/// <summary>
 		/// joinCode is placed into the path unescaped.
 		/// </summary>
-		public Task<GuestTokenResult> PostGuestAccountLoginAsync(string joinCode, GuestLoginRequest signup) => RestQueryCommon.DoJsonPost<GuestLoginRequest, GuestTokenResult>(nri, e, "/" + e.ApiPath() + "/join-codes/" + joinCode + "/join", signup);
+		public Task<GuestTokenResult> PostGuestAccountLoginAsync(string joinCode, GuestLoginRequest login) => RestQueryCommon.DoJsonPost<GuestLoginRequest, GuestTokenResult>(nri, e, "/" + e.ApiPath() + "/join-codes/" + joinCode + "/join", login);
 
 		public class GuestRegistrationRequest { public DateTime expires; public string screenName;  }
 		public class GuestRegistrationTokenResult { public DateTime expires; public string token; }
 
-		public Task<GuestRegistrationTokenResult> PostGuestRegistrationAsync(GuestRegistrationRequest signup) => RestQueryCommon.DoJsonPost<GuestRegistrationRequest, GuestRegistrationTokenResult>(nri, e, "/" + e.ApiPath() + "/registration/guest", signup);
+		public Task<GuestRegistrationTokenResult> PostGuestRegistrationAsync(GuestRegistrationRequest registration) => RestQueryCommon.DoJsonPost<GuestRegistrationRequest, GuestRegistrationTokenResult>(nri, e, "/" + e.ApiPath() + "/registration/guest", registration);
 		
 		public class InstantLinkRoomInfo { public string id; public string name; }
 		public class InstantLinkInfo { public string id; public InstantLinkRoomInfo room; }
 
 		public Task<InstantLinkInfo> GetInstantLinkInfo(string instantLinkFriendlyName) => RestQueryCommon.DoJsonGet<InstantLinkInfo>(nri, e, "/" + e.ApiPath() + "/instant-links/" + instantLinkFriendlyName);
-		public Task<GuestTokenResult> PostInstantLinkLoginAsync(string joinCode, GuestLoginRequest signup) => RestQueryCommon.DoJsonPost<GuestLoginRequest, GuestTokenResult>(nri, e, "/" + e.ApiPath() + "/instant-links/" + joinCode + "/join", signup);
+		public Task<GuestTokenResult> PostInstantLinkLoginAsync(string joinCode, GuestLoginRequest login) => RestQueryCommon.DoJsonPost<GuestLoginRequest, GuestTokenResult>(nri, e, "/" + e.ApiPath() + "/instant-links/" + joinCode + "/join", login);
 
 		public Task<string> GetSsoUrlAsync(string customerDomain, string roomId = null)
 		{
@@ -201,16 +201,16 @@ namespace Velletra.Comm.Comm.RestApi
 
 		public async Task<TokenResult> AutoDeviceCodeLogin(RequestAuthDeviceCode req)
 		{
-			var codersp = await PostRequestDeviceCode(req);
+			var codeResponse = await PostRequestDeviceCode(req);
 
 			// Opens the verification page with the system's default handler for the URL so the
 			// user can enter the code there.
-			Process.Start(new ProcessStartInfo(codersp.verificationUrl) { UseShellExecute = true });
+			Process.Start(new ProcessStartInfo(codeResponse.verificationUrl) { UseShellExecute = true });
 
-			var stt = DateTimeCache.UtcNow;
+			var start = DateTimeCache.UtcNow;
 			// With no ttl the client waits 900 s (15 minutes); the same ttl is sent to the server,
 			// so both sides expire together.
-			var endtime = stt + TimeSpan.FromSeconds(req.ttl ?? 900);
+			var endtime = start + TimeSpan.FromSeconds(req.ttl ?? 900);
 
 			while (DateTimeCache.UtcNow < endtime)
 			{
@@ -219,8 +219,8 @@ namespace Velletra.Comm.Comm.RestApi
 					// The per-request timeout is the time left in the whole window, rounded up by
 					// a second. With 12.4 s left: (int)(13.4) * 1000 = 13000 ms, so a long-poll
 					// request cannot outlive the window by much.
-					var secsleft = (int)((endtime - DateTimeCache.UtcNow).TotalSeconds + 1.0) * 1000;
-					return await PostDeviceCodeLoginAsync(codersp.deviceCode, codersp.userCode, secsleft);
+					var msLeft = (int)((endtime - DateTimeCache.UtcNow).TotalSeconds + 1.0) * 1000;
+					return await PostDeviceCodeLoginAsync(codeResponse.deviceCode, codeResponse.userCode, msLeft);
 				}
 				catch (ErrorInfo ei)
 				{
@@ -244,11 +244,11 @@ namespace Velletra.Comm.Comm.RestApi
 
 		public async Task<List<UserProfileInfoRest>> GetAllUserProfilesAsync()
 		{
-			List<UserProfileInfoRest> l = new List<UserProfileInfoRest>();
+			List<UserProfileInfoRest> profiles = new List<UserProfileInfoRest>();
 
-			await AccrueAllUserProfiles(1, l);
+			await AccrueAllUserProfiles(1, profiles);
 
-			return l;
+			return profiles;
 		}
 
 		/// <summary>
@@ -419,9 +419,9 @@ namespace Velletra.Comm.Comm.RestApi
 			public int? tokenTtl;
 		}
 
-		public Task<TokenResult> PostApiKeyLoginAsync(ApiKeyLoginRequestWork signup)
+		public Task<TokenResult> PostApiKeyLoginAsync(ApiKeyLoginRequestWork login)
 		{
-			ActualLoginRequestWork req = new ActualLoginRequestWork() { method = "api-key", accessKey = signup.accessKey, accessToken = signup.accessToken, tokenTtl = signup.tokenTtl };
+			ActualLoginRequestWork req = new ActualLoginRequestWork() { method = "api-key", accessKey = login.accessKey, accessToken = login.accessToken, tokenTtl = login.tokenTtl };
 			// Work endpoints use fixed "/work" paths instead of the endpoint's ApiPath.
 			return RestQueryCommon.DoJsonPost<ActualLoginRequestWork, TokenResult>(nri, e, "/work/login", req);
 		}
