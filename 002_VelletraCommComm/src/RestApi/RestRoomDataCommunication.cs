@@ -47,18 +47,17 @@ namespace Velletra.Comm.Comm.RestApi
 		#region Asset Cache
 		public async Task<Result<CollabSessionFileInfo>> FetchCollabSessionFileInfo(Guid roomId)
         {
-            var postOper = await Client.GetObject<CollabSessionFileInfo>($"meta/room/collab_file/{roomId.ToDashedString()}");
-            if (postOper.Ok(out var error))
+            var getOper = await Client.GetObject<CollabSessionFileInfo>($"meta/room/collab_file/{roomId.ToDashedString()}");
+            if (getOper.Ok(out var error))
             {
-                // Despite the name, path holds an extension. Both files must have a non-blank
-                // extension, otherwise the session counts as unavailable. A null
-                // qualitySettingInfo throws.
-                var path = Path.GetExtension(postOper.Value.path);
-                var extension = Path.GetExtension(postOper.Value.qualitySettingInfo.filePath);
-                if (string.IsNullOrWhiteSpace(path) || string.IsNullOrWhiteSpace(extension))
+                // Both files must have a non-blank extension, otherwise the session counts as
+                // unavailable. A null qualitySettingInfo throws.
+                var sessionFileExtension = Path.GetExtension(getOper.Value.path);
+                var qualitySettingsExtension = Path.GetExtension(getOper.Value.qualitySettingInfo.filePath);
+                if (string.IsNullOrWhiteSpace(sessionFileExtension) || string.IsNullOrWhiteSpace(qualitySettingsExtension))
                     return Result<CollabSessionFileInfo>.ProcessException("Collab Session file is not available");
 
-                return Result<CollabSessionFileInfo>.Success(postOper.Value);
+                return Result<CollabSessionFileInfo>.Success(getOper.Value);
             }
 
             return Result<CollabSessionFileInfo>.PassError(error);
@@ -71,16 +70,16 @@ namespace Velletra.Comm.Comm.RestApi
 		{
 			// Same endpoint as FetchCollabSessionFileInfo, read into the intermediate shape that
 			// also carries metadata.
-			var postOper = await Client.GetObject<CollabSessionMetadataIntermediateRest>($"meta/room/collab_file/{roomId.ToDashedString()}");
-			if(postOper.Ok(out var error))
+			var getOper = await Client.GetObject<CollabSessionMetadataIntermediateRest>($"meta/room/collab_file/{roomId.ToDashedString()}");
+			if(getOper.Ok(out var error))
 			{
-                var file = postOper.Value.FileInfo;
-                var path = Path.GetExtension(file.path);
-                var extension = Path.GetExtension(file.qualitySettingInfo.filePath);
-                if (string.IsNullOrWhiteSpace(path) || string.IsNullOrWhiteSpace(extension))
+                var file = getOper.Value.FileInfo;
+                var sessionFileExtension = Path.GetExtension(file.path);
+                var qualitySettingsExtension = Path.GetExtension(file.qualitySettingInfo.filePath);
+                if (string.IsNullOrWhiteSpace(sessionFileExtension) || string.IsNullOrWhiteSpace(qualitySettingsExtension))
 				    return Result<CollabSessionMetadata>.ProcessException("Collab Session file is not available");
 
-                var metadata = postOper.Value.metadata;
+                var metadata = getOper.Value.metadata;
 
                 // Expiry is compared in Unix seconds UTC. A null expiry never expires.
                 if(metadata.expirationTime.HasValue && metadata.expirationTime.Value < DateTime.UtcNow.ToUnixTimeStampSeconds())

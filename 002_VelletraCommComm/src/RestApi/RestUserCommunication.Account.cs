@@ -38,11 +38,11 @@ namespace Velletra.Comm.Comm.RestApi
             const string Url = "user/meta/avatar";
 
             // The server answers with a new token, and that token is what gets returned.
-            var err = await Client.Patch<AvatarSelectionRestSource, TokenResult>(Url, request, Ct);
+            var result = await Client.Patch<AvatarSelectionRestSource, TokenResult>(Url, request, Ct);
 
-            if (err.Ok(out var error))
+            if (result.Ok(out var error))
             {
-                return Result<string>.Success(err.Value.token);
+                return Result<string>.Success(result.Value.token);
             }
             else
             {
@@ -55,9 +55,9 @@ namespace Velletra.Comm.Comm.RestApi
             var request = new Dictionary<string, string> { { "email", newEmail }, { "password", hashedPassword } };
             var url = $"user/meta/email";
 
-            var err = await Client.Patch<Dictionary<string, string>, NilResult>(url, request, Ct);
+            var result = await Client.Patch<Dictionary<string, string>, NilResult>(url, request, Ct);
 
-            return err.Ok(out var error)
+            return result.Ok(out var error)
                 ? Result.Success()
                 : Result.PassError(error);
         }
@@ -66,13 +66,13 @@ namespace Velletra.Comm.Comm.RestApi
         {
             const string Url = "user/username";
 
-            var err = await Client.Patch<ChangeUserNameRestObj, NilResult>(Url, new ChangeUserNameRestObj()
+            var result = await Client.Patch<ChangeUserNameRestObj, NilResult>(Url, new ChangeUserNameRestObj()
             {
                 password = hashedPassword,
                 username = newUsername
             }, Ct);
 
-            return err.Ok(out var error) ? Result.Success() : Result.PassError(error);
+            return result.Ok(out var error) ? Result.Success() : Result.PassError(error);
         }
     }
 }

@@ -30,13 +30,13 @@ namespace Velletra.Comm.Comm.RestApi
             // The token travels in the URL path as URL-safe base64 instead of dashed form.
             var b64Encoded = Url64coding.EncodeGuid(inviteToken);
 
-            var postOper = await Client.GetObject<RedeemConfiguration>($"user/invite/{b64Encoded}/meta", Ct);
+            var getOper = await Client.GetObject<RedeemConfiguration>($"user/invite/{b64Encoded}/meta", Ct);
 
-            return postOper.Ok(out var error) ? Result<RedeemConfiguration>.Success(postOper.Value)
+            return getOper.Ok(out var error) ? Result<RedeemConfiguration>.Success(getOper.Value)
                 : Result<RedeemConfiguration>.PassError(error);
         }
 
-        public async Task<Result<RestRoomCommunication.RoomIdResp>> InviteUsersToJoinCode(List<string> usernames, string jc)
+        public async Task<Result<RestRoomCommunication.RoomIdResp>> InviteUsersToJoinCode(List<string> usernames, string joinCode)
         {
             // One invitee per username, in the same order. An empty list still sends an empty
             // array, and a null list throws.
@@ -59,7 +59,7 @@ namespace Velletra.Comm.Comm.RestApi
             };
 
             // The join code is escaped because it is placed in the path.
-            var inviteOper = await Client.Post<InviteUserRequest, RestRoomCommunication.RoomIdResp>($"user/invite/{Uri.EscapeDataString(jc)}", ret);
+            var inviteOper = await Client.Post<InviteUserRequest, RestRoomCommunication.RoomIdResp>($"user/invite/{Uri.EscapeDataString(joinCode)}", ret);
 
             return inviteOper.Ok(out var error)
                 ? Result<RestRoomCommunication.RoomIdResp>.Success(inviteOper.Value)

@@ -7,9 +7,9 @@ namespace Velletra.Comm.Comm.RestApi
     {
         public async Task<Result> Logout()
         {
-            var err = await Client.Get<NilQueryString, NilResult>($"user/logout", new NilQueryString());
+            var result = await Client.Get<NilQueryString, NilResult>($"user/logout", new NilQueryString());
 
-            if(err.Ok(out var error))
+            if(result.Ok(out var error))
             {
                 return Result.Success();
             }
