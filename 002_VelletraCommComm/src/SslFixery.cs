@@ -94,10 +94,10 @@ namespace Velletra.Comm.Comm
         }
 
 
-        static bool enableCertBypassery = false;
+        static bool certBypassEnabled = false;
         public static void EnableCertBypass()
         {
-            enableCertBypassery = true;
+            certBypassEnabled = true;
             ServicePointManager.ServerCertificateValidationCallback = new System.Net.Security.RemoteCertificateValidationCallback(MyRemoteCertificateValidationCallback);
 #if NETFRAMEWORK
             ServicePointManager.CertificatePolicy = new NullCertificatePolicy(); //not obsolete on old framework, but obsolete on new one

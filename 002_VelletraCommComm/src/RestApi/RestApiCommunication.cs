@@ -239,7 +239,7 @@ namespace Velletra.Comm.Comm.RestApi
 
         public RoomMetadataRest Copy()
         {
-            RoomMetadataRest copyy = new RoomMetadataRest()
+            RoomMetadataRest copy = new RoomMetadataRest()
             {
                 _id = this._id,
                 name = this.name,
@@ -255,10 +255,10 @@ namespace Velletra.Comm.Comm.RestApi
             };
             if (this.members != null)
             {
-                copyy.members = new RoomMemberRest[this.members.Length];
-                this.members.CopyTo(copyy.members, 0);
+                copy.members = new RoomMemberRest[this.members.Length];
+                this.members.CopyTo(copy.members, 0);
             }
-            return copyy;
+            return copy;
         }
 
     }

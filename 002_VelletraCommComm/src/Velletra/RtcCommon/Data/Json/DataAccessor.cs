@@ -47,14 +47,14 @@ namespace Velletra.RtcCommon.Data.Json
             return JsonSerializer.SerializeToUtf8Bytes(obj, options);
         }
 
-        static string optimized_T_cache_namspace;
+        static string optimized_T_cache_namespace;
         static JsonSerializerOptions optimized_T_cache;
 
         public static string GetOptimizedTCacheAssemblyNamespace()
         {
             CheckInitOptimizedTCache();
 
-            return optimized_T_cache_namspace;
+            return optimized_T_cache_namespace;
         }
 
         public static JsonSerializerOptions GetOptimizedTCache()
@@ -82,7 +82,7 @@ namespace Velletra.RtcCommon.Data.Json
 
                 // The namespace is set after the options, so callers see it only once
                 // initialization has run.
-                optimized_T_cache_namspace = "Velletra.Comm.Comm.RestApi";
+                optimized_T_cache_namespace = "Velletra.Comm.Comm.RestApi";
             }
         }
     }
