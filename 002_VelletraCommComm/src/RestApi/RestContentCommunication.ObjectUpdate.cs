@@ -23,9 +23,7 @@ namespace Velletra.Comm.Comm.RestApi
             {
                 // Only the Properties array is sent, so the request body is a bare JSON array
                 // rather than an object with a Properties member.
-                var response = await RestUtils.SendRequest<ErrorInfo>(jwt, req.Properties, url, DataMarshalType.Json, HTTPMethodType.PATCH, null);
-
-                return response;
+                return await RestUtils.SendRequest<ErrorInfo>(jwt, req.Properties, url, DataMarshalType.Json, HTTPMethodType.PATCH, null);
             }
             catch (FormatException e)
             {

@@ -49,9 +49,7 @@ namespace Velletra.Comm.Comm.RestApi
             try
             {
                 // Sent without a JWT.
-                var result = await RestUtils.SendRequest<JoinCodeResponseData>(null, code, $"{url}/joinroombycode", DataMarshalType.Json);
-
-                return result;
+                return await RestUtils.SendRequest<JoinCodeResponseData>(null, code, $"{url}/joinroombycode", DataMarshalType.Json);
             }
             catch (FormatException e)
             {
