@@ -214,14 +214,14 @@ namespace Velletra.Comm.Comm.RestApi
         }
 
         /// <summary>
-        /// The metdata parameter is sent as safeSerializedData. Passwords are hashed the same way
+        /// The metadata parameter is sent as safeSerializedData. Passwords are hashed the same way
         /// as in Login.
         /// </summary>
-        public async Task<Result<TokenResult>> Signup(string username, string password, bool passwordEncrypted, string metdata)
+        public async Task<Result<TokenResult>> Signup(string username, string password, bool passwordEncrypted, string metadata)
         {
             var loginOp = await Client.Post<SignupRequest, TokenResult>($"user/signup/meta", new SignupRequest() { username = username,
                                                                                                                      password = passwordEncrypted ? password : Encryptor.EncryptPassword(password),
-                                                                                                                     safeSerializedData = metdata });
+                                                                                                                     safeSerializedData = metadata });
 
             if (loginOp.Ok(out var error))
             {
@@ -285,9 +285,9 @@ namespace Velletra.Comm.Comm.RestApi
             string pageString = page.HasValue ? $"&page={page.Value}" : "";
             string limitString = limit.HasValue ? $"&limit={limit.Value}" : "";
 
-            const string roomTypeFilter = $"?roleType=server";
+            const string roleTypeFilter = $"?roleType=server";
 
-            var result = await Client.GetObject<ListRolesResponse>($"user/roles/{userId.ToDashedString()}/{roomTypeFilter}{pageString}{limitString}");
+            var result = await Client.GetObject<ListRolesResponse>($"user/roles/{userId.ToDashedString()}/{roleTypeFilter}{pageString}{limitString}");
 
             return result.Ok(out var error)
                 ? Result<ListRolesResponse>.Success(result.Value)
