@@ -23,19 +23,16 @@ public abstract class CommonPlaybackProperties : APropertyBoundComponent
     {
         this.container = container;
         
-        var track = container.DefineScalarProperty("playbackTime", 0, PropertyDefs.Objects_PlaybackTime_Meta_Cat(pc));
-        Reg(track);
+        Reg(container.DefineScalarProperty("playbackTime", 0, PropertyDefs.Objects_PlaybackTime_Meta_Cat(pc)));
         // The default generator starts out not playing. Derived classes replace it under the same
         // assignment id and priority.
         container.GetScalarProperty("playbackTime")
 	        .UpdateValue(WellKnownAssignmentIds.ContentAssigned,
 		        WellKnownAssignmentIds.ContentAssignedPriority, new ScalarGeneratorPlaybackBasic(false, 0, 1));
         
-        var storedLength = container.DefineScalarProperty("playbackLength", 0, PropertyDefs.Objects_PlaybackLength_Meta);
-        Reg(storedLength);
+        Reg(container.DefineScalarProperty("playbackLength", 0, PropertyDefs.Objects_PlaybackLength_Meta));
         
-        var storedLooping = container.DefineStringProperty("playbackLoop", "None", PropertyDefs.Objects_PlaybackLoop_Meta_Cat(pc));
-        Reg(storedLooping);
+        Reg(container.DefineStringProperty("playbackLoop", "None", PropertyDefs.Objects_PlaybackLoop_Meta_Cat(pc)));
         
         // These names must match the three definitions above.
         PlaybackState = new WrappedPlaybackDataModel(container, "playbackTime",

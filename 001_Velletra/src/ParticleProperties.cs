@@ -31,7 +31,7 @@ public class ParticleProperties : APropertyBoundComponent, IPropertyBoundCompone
     public string ComponentId
     { get { return ParticleComponentId; } }
 
-    private Velletra.Comm.Prop.LinkProp.LinkTargetAssetManager<Material> linkStateManager;
+    private Velletra.Comm.Prop.LinkProp.LinkTargetAssetManager<Material> linkMaterialManager;
 
     private Velletra.Comm.Prop.LinkProp.LinkTargetAssetManager<Mesh> linkGeometryManager;
 
@@ -53,14 +53,14 @@ public class ParticleProperties : APropertyBoundComponent, IPropertyBoundCompone
 
     private PropertySetManager container;
 
-    public override void Setup(PropertySetManager contextcontainer)
+    public override void Setup(PropertySetManager contextContainer)
     {
         // An empty or whitespace id uses the context container itself. Otherwise the sibling
         // container "../{id}" is used, so several particle parts under one parent each get their
         // own set.
         container = string.IsNullOrWhiteSpace(ParticleComponentId) ?
-                contextcontainer :
-                contextcontainer.SearchForContainer(new PropertyId($@"../{ParticleComponentId}"));
+                contextContainer :
+                contextContainer.SearchForContainer(new PropertyId($@"../{ParticleComponentId}"));
 
         ParticleSystem.MainModule main;
         ParticleSystem system = GetComponent<ParticleSystem>();
@@ -76,7 +76,7 @@ public class ParticleProperties : APropertyBoundComponent, IPropertyBoundCompone
         Reg(container.DefineStringProperty("type", "part", PropertyDefs.PropertyContext_Type_Meta));
         Reg(container.DefineStringProperty("parttype", "particles", PropertyDefs.PropertyContext_PartType_Meta));
         Reg(container.DefineStringProperty("name", gameObject.name, PropertyDefs.Objects_Name_Meta));
-        Reg(container.DefineLinkProperty("parent", new PropertyId($"../{contextcontainer.Id}"), PropertyDefs.Objects_Parent_Meta));
+        Reg(container.DefineLinkProperty("parent", new PropertyId($"../{contextContainer.Id}"), PropertyDefs.Objects_Parent_Meta));
 
         var rootId = container.AbsoluteId.ToRootId();
         var material = GetComponent<ParticleSystemRenderer>().sharedMaterial;
@@ -90,38 +90,37 @@ public class ParticleProperties : APropertyBoundComponent, IPropertyBoundCompone
         Reg(container.DefineLinkProperty(PropertyDefs.Objects_Material(), matlinkid, PropertyDefs.Objects_Material_ParticleMeta));
         Reg(container.GetLinkProperty(PropertyDefs.Objects_Material()).Bind(UpdateMaterialSource));
 
-        var smod = main.startColor.mode;
+        var startColorMode = main.startColor.mode;
         // Start colour is only exposed for a single colour, or for two colours when colour by
         // speed and colour over lifetime are both off. Gradient modes get no colour property.
-        if (smod == ParticleSystemGradientMode.Color || (smod == ParticleSystemGradientMode.TwoColors && !system.colorBySpeed.enabled && !system.colorOverLifetime.enabled))
+        if (startColorMode == ParticleSystemGradientMode.Color || (startColorMode == ParticleSystemGradientMode.TwoColors && !system.colorBySpeed.enabled && !system.colorOverLifetime.enabled))
         {
             // With two colours, "systemStartColor" is the min colour and "systemStartColorMax" the
             // max, and an edit of either keeps the other.
-            Reg(container.DefineColorProperty("systemStartColor", (smod == ParticleSystemGradientMode.TwoColors ? main.startColor.colorMin : main.startColor.color).ToColor4F(), PropertyDefs.Objects_ParticleSystemStartColor_Meta));
-            Reg(container.GetColorProperty("systemStartColor").Bind(s => main.startColor = smod == ParticleSystemGradientMode.TwoColors ? new ParticleSystem.MinMaxGradient(s.ToColor(), main.startColor.colorMax) : s.ToColor()));
+            Reg(container.DefineColorProperty("systemStartColor", (startColorMode == ParticleSystemGradientMode.TwoColors ? main.startColor.colorMin : main.startColor.color).ToColor4F(), PropertyDefs.Objects_ParticleSystemStartColor_Meta));
+            Reg(container.GetColorProperty("systemStartColor").Bind(s => main.startColor = startColorMode == ParticleSystemGradientMode.TwoColors ? new ParticleSystem.MinMaxGradient(s.ToColor(), main.startColor.colorMax) : s.ToColor()));
 
-            if (smod == ParticleSystemGradientMode.TwoColors)
+            if (startColorMode == ParticleSystemGradientMode.TwoColors)
             {
                 Reg(container.DefineColorProperty("systemStartColorMax", main.startColor.colorMax.ToColor4F(), PropertyDefs.Objects_ParticleSystemStartColorMax_Meta));
                 Reg(container.GetColorProperty("systemStartColorMax").Bind(s => main.startColor = new ParticleSystem.MinMaxGradient(container.GetColorProperty("systemStartColor").Current.Value.Value.ToColor(), s.ToColor())));
             }
         }
 
-        var startSize3D = container.DefineBooleanProperty("systemStartSize3D", main.startSize3D, PropertyDefs.Objects_ParticleSystemStartSize3D_Meta);
-        Reg(startSize3D);
+        Reg(container.DefineBooleanProperty("systemStartSize3D", main.startSize3D, PropertyDefs.Objects_ParticleSystemStartSize3D_Meta));
         // Toggling 3D swaps the size properties. The other mode's definitions and bindings are
         // dropped first, so only one set exists at a time.
         Reg(container.GetBooleanProperty("systemStartSize3D").Bind((s) =>
         {
             main.startSize3D = s;
-            var cpmain = main.startSize;
+            var startSizeCurve = main.startSize;
 
             if (s)//3d
             {
                 Unhook2D();
                 // Min properties exist only for TwoConstants. The max value doubles as the single
                 // size in Constant mode.
-                if (cpmain.mode == ParticleSystemCurveMode.TwoConstants)
+                if (startSizeCurve.mode == ParticleSystemCurveMode.TwoConstants)
                 {
                     startSizeMinX = container.DefineScalarProperty("systemStartSizeMinX", main.startSizeX.constantMin, PropertyDefs.Objects_ParticleSystemStartSizeMinX_Meta);
                     startSizeMinY = container.DefineScalarProperty("systemStartSizeMinY", main.startSizeY.constantMin, PropertyDefs.Objects_ParticleSystemStartSizeMinY_Meta);
@@ -138,7 +137,7 @@ public class ParticleProperties : APropertyBoundComponent, IPropertyBoundCompone
                 startSizeMaxBndY = container.GetScalarProperty("systemStartSizeMaxY").Bind(s => main.startSizeY = BindSize(main.startSizeY, (float)(container.GetScalarProperty("systemStartSizeMinY")?.Current.Value.Value ?? s), (float)s));
                 startSizeMaxBndZ = container.GetScalarProperty("systemStartSizeMaxZ").Bind(s => main.startSizeZ = BindSize(main.startSizeZ, (float)(container.GetScalarProperty("systemStartSizeMinZ")?.Current.Value.Value ?? s), (float)s));
 
-                if (cpmain.mode == ParticleSystemCurveMode.TwoConstants)
+                if (startSizeCurve.mode == ParticleSystemCurveMode.TwoConstants)
                 {
                     startSizeMinBndX = container.GetScalarProperty("systemStartSizeMinX").Bind(s => main.startSizeX = BindSize(main.startSizeX, (float)s, (float)container.GetScalarProperty("systemStartSizeMaxX").Current.Value.Value));
                     startSizeMinBndY = container.GetScalarProperty("systemStartSizeMinY").Bind(s => main.startSizeY = BindSize(main.startSizeY, (float)s, (float)container.GetScalarProperty("systemStartSizeMaxY").Current.Value.Value));
@@ -149,12 +148,12 @@ public class ParticleProperties : APropertyBoundComponent, IPropertyBoundCompone
             {
                 Unhook3D();
                 // Same rule as the 3D branch: min only for TwoConstants, max always.
-                if (cpmain.mode == ParticleSystemCurveMode.TwoConstants)
+                if (startSizeCurve.mode == ParticleSystemCurveMode.TwoConstants)
                 {
                     startSizeMin = container.DefineScalarProperty("systemStartSizeMin", main.startSize.constantMin, PropertyDefs.Objects_ParticleSystemStartSizeMin_Meta);
                 }
                 startSizeMax = container.DefineScalarProperty("systemStartSizeMax", main.startSize.constantMax, PropertyDefs.Objects_ParticleSystemStartSizeMax_Meta);
-                if (cpmain.mode == ParticleSystemCurveMode.TwoConstants)
+                if (startSizeCurve.mode == ParticleSystemCurveMode.TwoConstants)
                 {
                     startSizeMinBnd = container.GetScalarProperty("systemStartSizeMin").Bind(s => main.startSize = BindSize(main.startSize, (float)s, (float)container.GetScalarProperty("systemStartSizeMax").Current.Value.Value));
                 }
@@ -210,8 +209,7 @@ public class ParticleProperties : APropertyBoundComponent, IPropertyBoundCompone
                 Edit = new Velletra.Comm.Prop.ScalarProp.ScalarEditingMetadata() { }
             };
 
-            var txtSheetCycles = container.DefineScalarProperty("textureSheetCycles", textureSheetAnimationModule.cycleCount, particleMeta);
-            Reg(txtSheetCycles);
+            Reg(container.DefineScalarProperty("textureSheetCycles", textureSheetAnimationModule.cycleCount, particleMeta));
             Reg(container.GetScalarProperty("textureSheetCycles").Bind(v => textureSheetAnimationModule.cycleCount = (int)v));
         }
 
@@ -247,8 +245,8 @@ public class ParticleProperties : APropertyBoundComponent, IPropertyBoundCompone
     /// </summary>
     public void UpdateMaterialSource(PropertyId propId)
     {
-        linkStateManager?.Dispose();
-        linkStateManager = new LinkTargetAssetManager<Material>(propId, container, false, SetMaterial, prog => { });
+        linkMaterialManager?.Dispose();
+        linkMaterialManager = new LinkTargetAssetManager<Material>(propId, container, false, SetMaterial, prog => { });
     }
 
     private void SetMaterial(Material mat)
@@ -266,7 +264,7 @@ public class ParticleProperties : APropertyBoundComponent, IPropertyBoundCompone
     private void UpdateGeometrySource(PropertyId pId)
     {
         linkGeometryManager?.Dispose();
-        linkGeometryManager = new LinkTargetAssetManager<Mesh>(pId, container, false, msh =>
+        linkGeometryManager = new LinkTargetAssetManager<Mesh>(pId, container, false, mesh =>
         {
             // The mesh may arrive after this component or the system is destroyed. Both checks
             // stop writes to a dead object.
@@ -274,7 +272,7 @@ public class ParticleProperties : APropertyBoundComponent, IPropertyBoundCompone
             var particleSystem = GetComponent<ParticleSystem>();
             if (particleSystem.NullOrDestroyed()) return;
             ParticleSystem.ShapeModule shape = particleSystem.shape;
-            shape.mesh = msh;
+            shape.mesh = mesh;
         }, prog => { });
     }
 
@@ -360,8 +358,8 @@ public class ParticleProperties : APropertyBoundComponent, IPropertyBoundCompone
     public override void Shutdown()
     {
         base.Shutdown();
-        linkStateManager?.Dispose();
-        linkStateManager = null;
+        linkMaterialManager?.Dispose();
+        linkMaterialManager = null;
 
         linkGeometryManager?.Dispose();
         linkGeometryManager = null;
