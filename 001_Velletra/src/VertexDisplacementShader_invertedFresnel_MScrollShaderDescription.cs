@@ -32,8 +32,7 @@ public class VertexDisplacementShader_invertedFresnel_MScrollShaderDescription :
                    // In Unity, render queue 3000 is the start of the Transparent range. Materials
                    // using this description therefore draw after opaque geometry. Changing the
                    // value moves this effect relative to other materials in the draw sequence.
-                   int initialValue = 3000;
-                   return initialValue;
+                   return 3000;
          }
 
 

@@ -8,9 +8,9 @@ using Velletra.Comm.Prop.LinkProp;
 using Velletra.Comm.Prop.ScalarProp;
 using Velletra.Comm.Prop.VectorProp;
 using Velletra.Holo.HoloComponents;
-using VectorIlk = global::Velletra.Comm.Comm.LiveTypes.VectorEditingMetadata.Types.VectorInterpretationEnum;
-using ScalarIlk = global::Velletra.Comm.Prop.ScalarProp.ScalarEditingMetadata.ScalarInterpretationEnum;
-using LinkIlk = global::Velletra.Comm.Content.TextureContentType.TextureType;
+using VectorInterpretation = global::Velletra.Comm.Comm.LiveTypes.VectorEditingMetadata.Types.VectorInterpretationEnum;
+using ScalarInterpretation = global::Velletra.Comm.Prop.ScalarProp.ScalarEditingMetadata.ScalarInterpretationEnum;
+using TextureType = global::Velletra.Comm.Content.TextureContentType.TextureType;
 
 /// <summary>
 /// Lists each editable property of the WelneRiaLitOpaque shader graph. Each entry pairs a property
@@ -110,7 +110,7 @@ public class WelneRiaLitOpaqueShaderDescription : IShaderDescription
                         Category = WellKnownPropertyCategories.Material,
                         Edit = new VectorEditingMetadata
                         {
-                            Usage = VectorIlk.Undefined,
+                            Usage = VectorInterpretation.Undefined,
                         }
                     })
         };
@@ -130,7 +130,7 @@ public class WelneRiaLitOpaqueShaderDescription : IShaderDescription
 							{
 								ContentType = new TextureContentType
 								{
-									Usage = LinkIlk.Color
+									Usage = TextureType.Color
 								}
 							}
 						}),
@@ -145,7 +145,7 @@ public class WelneRiaLitOpaqueShaderDescription : IShaderDescription
 							{
 								ContentType = new TextureContentType
 								{
-									Usage = LinkIlk.Normal
+									Usage = TextureType.Normal
 								}
 							}
 						}),
@@ -160,7 +160,7 @@ public class WelneRiaLitOpaqueShaderDescription : IShaderDescription
 							{
 								ContentType = new TextureContentType
 								{
-									Usage = LinkIlk.Color
+									Usage = TextureType.Color
 								}
 							}
 						}),
@@ -175,7 +175,7 @@ public class WelneRiaLitOpaqueShaderDescription : IShaderDescription
 							{
 								ContentType = new TextureContentType
 								{
-									Usage = LinkIlk.Color
+									Usage = TextureType.Color
 								}
 							}
 						}),
@@ -190,7 +190,7 @@ public class WelneRiaLitOpaqueShaderDescription : IShaderDescription
 							{
 								ContentType = new TextureContentType
 								{
-									Usage = LinkIlk.Color
+									Usage = TextureType.Color
 								}
 							}
 						}),
@@ -205,7 +205,7 @@ public class WelneRiaLitOpaqueShaderDescription : IShaderDescription
 							{
 								ContentType = new TextureContentType
 								{
-									Usage = LinkIlk.Color
+									Usage = TextureType.Color
 								}
 							}
 						}),
@@ -220,7 +220,7 @@ public class WelneRiaLitOpaqueShaderDescription : IShaderDescription
 							{
 								ContentType = new TextureContentType
 								{
-									Usage = LinkIlk.Color
+									Usage = TextureType.Color
 								}
 							}
 						})
@@ -243,7 +243,7 @@ public class WelneRiaLitOpaqueShaderDescription : IShaderDescription
         				Category = WellKnownPropertyCategories.Material,
         				Edit = new ScalarEditingMetadata
         				{
-        					ScalarType = ScalarIlk.Undefined,
+        					ScalarType = ScalarInterpretation.Undefined,
         					UiRangeMin = null,
         					UiRangeMax = null,
         					UiIncrement = null,
@@ -258,7 +258,7 @@ public class WelneRiaLitOpaqueShaderDescription : IShaderDescription
         				Category = WellKnownPropertyCategories.Material,
         				Edit = new ScalarEditingMetadata
         				{
-        					ScalarType = ScalarIlk.Undefined,
+        					ScalarType = ScalarInterpretation.Undefined,
         					UiRangeMin = 0,
         					UiRangeMax = 1,
         					UiIncrement = null,
@@ -273,7 +273,7 @@ public class WelneRiaLitOpaqueShaderDescription : IShaderDescription
         				Category = WellKnownPropertyCategories.Material,
         				Edit = new ScalarEditingMetadata
         				{
-        					ScalarType = ScalarIlk.Undefined,
+        					ScalarType = ScalarInterpretation.Undefined,
         					UiRangeMin = 0,
         					UiRangeMax = 1,
         					UiIncrement = null,
@@ -288,7 +288,7 @@ public class WelneRiaLitOpaqueShaderDescription : IShaderDescription
         				Category = WellKnownPropertyCategories.Material,
         				Edit = new ScalarEditingMetadata
         				{
-                            ScalarType = ScalarIlk.Undefined,
+                            ScalarType = ScalarInterpretation.Undefined,
         					UiRangeMin = 0,
         					UiRangeMax = 1,
         					UiIncrement = null,
