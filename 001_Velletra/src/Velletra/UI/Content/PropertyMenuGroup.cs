@@ -35,7 +35,7 @@ namespace Velletra.UI.Content
             nonAdvancedProps.DisposeOnDestroy(this);
             // Rows are first ordered by identifier, and the sorter below then reorders them by
             // meta order.
-            var nonAdvancedList = new NotifyDictionaryListMapper<string, IProperty, IProperty>(nonAdvancedProps.Result, (s, ile) => ile, (a, b) => string.Compare(a.Identifier, b.Identifier));
+            var nonAdvancedList = new NotifyDictionaryListMapper<string, IProperty, IProperty>(nonAdvancedProps.Result, (s, property) => property, (a, b) => string.Compare(a.Identifier, b.Identifier));
             nonAdvancedList.DisposeOnDestroy(this);
             
             var nonAdvSorter = new NotifyListSorter<IProperty>(nonAdvancedList.Result,
@@ -57,7 +57,7 @@ namespace Velletra.UI.Content
             
             var advFiltered = new NotifyDictionaryFilterer<string, IProperty>(notifyList, (s, property) => property.BaseMeta.Value?.Advanced ?? false);
             advFiltered.DisposeOnDestroy(this);
-            var advList = new NotifyDictionaryListMapper<string, IProperty, IProperty>(advFiltered.Result, (s, ile) => ile, (a, b) => string.Compare(a.Identifier, b.Identifier));
+            var advList = new NotifyDictionaryListMapper<string, IProperty, IProperty>(advFiltered.Result, (s, property) => property, (a, b) => string.Compare(a.Identifier, b.Identifier));
             advList.DisposeOnDestroy(this);
             
             var advSorter = new NotifyListSorter<IProperty>(advList.Result,
@@ -75,7 +75,7 @@ namespace Velletra.UI.Content
 
             //We assume that the group name has not changed;
             var groupName =
-                ((IPropertyValue<string>)propertyGroupKey.InContainer.GetStringProperty("name")).Current.Value.Value;
+                propertyGroupKey.InContainer.GetStringProperty("name").Current.Value.Value;
             
             
             // A null category id becomes empty; a sub-part adds its group name, giving for example
@@ -99,20 +99,20 @@ namespace Velletra.UI.Content
                     return false;
                 
                 // Ordinal and case-sensitive, so "lights - x" does not match.
-                Predicate<string> gsq = _nameStart => groupName.StartsWith(_nameStart, StringComparison.Ordinal);
+                Predicate<string> startsWith = prefix => groupName.StartsWith(prefix, StringComparison.Ordinal);
                 
                 // The first character only narrows which prefixes are checked; the StartsWith test
                 // still decides.
                 switch (groupName[0])
                 {
                     case 'P':
-                        return gsq("Particles - ");
+                        return startsWith("Particles - ");
                     case 'A':
-                        return gsq("Animation - ") || gsq("Audio - ");
+                        return startsWith("Animation - ") || startsWith("Audio - ");
                     case 'L':
-                        return gsq("Lights - ");
+                        return startsWith("Lights - ");
                     case 'H':
-                        return gsq("Hidden - ");
+                        return startsWith("Hidden - ");
                     default:
                         return false;
                 }
