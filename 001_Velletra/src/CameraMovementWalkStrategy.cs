@@ -51,13 +51,13 @@ public class CameraMovementWalkStrategy : ACameraMovementStrategyDirect
 
     float radius = 0.3f;
 
-    float stupidOffsetBullshit = -0.1f;
+    float rayHeightOffset = -0.1f;
 
     public override MovementStrategyState Execute(CameraData targetData, float timestep)
     {
         var currPos = TypeConverters.ToVec3(targetData.EyePosition);
         var movDist = GetForwardVelocity(targetData).magnitude * boostMod * timestep;
-        var moveTo = GetBouncedMovePosCapsule(currPos, GetNormalizedForwardVelocty(targetData), movDist);
+        var moveTo = GetBouncedMovePosCapsule(currPos, GetNormalizedForwardVelocity(targetData), movDist);
 
         var realMovDist = Velletra.EngineConnector.HelperFunctions.FromTo(currPos, moveTo).magnitude;
 
@@ -106,7 +106,7 @@ public class CameraMovementWalkStrategy : ACameraMovementStrategyDirect
         }
     }
 
-    Vector3 GetNormalizedForwardVelocty(CameraData targetData) =>
+    Vector3 GetNormalizedForwardVelocity(CameraData targetData) =>
         GetForwardVelocity(targetData).normalized;
 
     Vector3 GetForwardVelocity(CameraData targetData)
@@ -254,7 +254,7 @@ public class CameraMovementWalkStrategy : ACameraMovementStrategyDirect
 
         // Three rays are cast, at eye level, halfway down and near the legs, above snapUpHeight so
         // small steps are not treated as walls.
-        var headHit = GetIndividualRaycast(new Ray(avatarPos - new Vector3(0, (bodyHeight - snapUpHeight + stupidOffsetBullshit) / 2, 0), moveVector), moveDist);
+        var headHit = GetIndividualRaycast(new Ray(avatarPos - new Vector3(0, (bodyHeight - snapUpHeight + rayHeightOffset) / 2, 0), moveVector), moveDist);
 
         if (headHit != null)
         {
@@ -262,7 +262,7 @@ public class CameraMovementWalkStrategy : ACameraMovementStrategyDirect
                 bestHit = headHit;
         }
 
-        var legHit = GetIndividualRaycast(new Ray(avatarPos - new Vector3(0, bodyHeight - snapUpHeight + stupidOffsetBullshit, 0), moveVector), moveDist);
+        var legHit = GetIndividualRaycast(new Ray(avatarPos - new Vector3(0, bodyHeight - snapUpHeight + rayHeightOffset, 0), moveVector), moveDist);
 
         if (legHit != null)
         {
