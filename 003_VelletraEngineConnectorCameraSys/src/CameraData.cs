@@ -240,6 +240,7 @@ namespace Velletra.EngineConnector.CameraSystem
             var eyePosition = EyePosition;
             FocusPoint = newFocusPt;
             var focusToEye = Float3.FromTo(newFocusPt, eyePosition);
+            Distance = focusToEye.Magnitude();
             AzimuthRadians = Angle.GetAngleWithinPiOf(Float3.CalculateTheta(focusToEye), AzimuthRadians);
             InclineRadians = Float3.CalculatePsi(focusToEye);
         }

@@ -284,6 +284,9 @@ namespace Velletra.Tests
             c.MoveEyeWithoutMovingFocus(new Float3(5, 2, -1));
             Near(focus, c.FocusPoint);
             Near(new Float3(5, 2, -1), c.EyePosition);
+
+            c.MoveFocusWithoutMovingEye(new Float3(1, 0, 1));
+            Near(new Float3(5, 2, -1), c.EyePosition);
         }
     }
 }
